@@ -62,13 +62,18 @@ namespace CreateLINKProApplication
         }
 
         /// <summary>
-        /// Scans every USB device present and passes each ID that matches a pattern to the insert
-        /// handler. break stops trying further patterns for that device.
+        /// Starts from "Pen Not Connected", scans every USB device present and passes each ID that
+        /// matches a pattern to the insert handler. break stops trying further patterns for that
+        /// device.
         /// </summary>
         private void RefreshAttachedPens()
         {
             var _deviceScan = new DeviceScan(VelreLia.General.Win32.GUID_DEVINTERFACE_USB_DEVICE);
-            
+            b_PenConnected = false;
+            lb_PenStatus.Caption = "Pen Not Connected";
+            pb_PenImage.Image = Properties.Resources.pen_cross;
+            _nConnectedPens = 0;
+
             foreach (var sDeviceID in _deviceScan.Keys )
             {
                 foreach (var KVP in d_PenFinder)
@@ -79,14 +84,6 @@ namespace CreateLINKProApplication
                         m_UsbWatcher_DeviceInserted(sDeviceID);
                         break;
                     }
-                    else
-                    {
-                        b_PenConnected = false;
-                        lb_PenStatus.Caption = "Pen Not Connected";
-                        pb_PenImage.Image = Properties.Resources.pen_cross;
-                        _nConnectedPens = 0;
-                    }
-                    
                 }
             }
         }
@@ -104,12 +101,12 @@ namespace CreateLINKProApplication
         }
 
         /// <summary>
-        /// Returns early only once the count already exceeds the limit. Each matching pattern bumps
-        /// the count and records the drive root as "&lt;letter&gt;:\".
+        /// Returns early once the count has reached the limit. The first matching pattern bumps the
+        /// count once and records the full path of the drive root "&lt;letter&gt;:\".
         /// </summary>
         void m_UsbWatcher_DeviceInserted(string sDeviceID)
         {
-            if(_nConnectedPens>Program.c_nMaxSimultaneousPenConnections)
+            if(_nConnectedPens>=Program.c_nMaxSimultaneousPenConnections)
                 return;
 
             foreach (var KVP in d_PenFinder)
@@ -123,7 +120,7 @@ namespace CreateLINKProApplication
                     {
                         lb_PenStatus.Caption = "PenPAL Connected";
                         var _penpal = new USBMassSorageDevice("", sDeviceID);
-                        s_selectedDrive = _penpal.DriveLetter + ":\\";
+                        s_selectedDrive = Path.GetFullPath(_penpal.DriveLetter + ":\\");
                         b_PenConnected = true;
                         pb_PenImage.Image = Properties.Resources.pen_green;
                         _nConnectedPens++;
@@ -133,7 +130,7 @@ namespace CreateLINKProApplication
                     {
                         lb_PenStatus.Caption = "PENfriend Connected";
                         var _penpal = new USBMassSorageDevice("", sDeviceID);
-                        s_selectedDrive = _penpal.DriveLetter + ":\\";
+                        s_selectedDrive = Path.GetFullPath(_penpal.DriveLetter + ":\\");
                         b_PenConnected = true;
                         pb_PenImage.Image = Properties.Resources.pen_green;
                         _nConnectedPens++;
@@ -144,13 +141,14 @@ namespace CreateLINKProApplication
                     {
                         lb_PenStatus.Caption = "RecorderPEN Connected";
                         var _penpal = new USBMassSorageDevice("", sDeviceID);
-                        s_selectedDrive = _penpal.DriveLetter + ":\\";
+                        s_selectedDrive = Path.GetFullPath(_penpal.DriveLetter + ":\\");
                         b_PenConnected = true;
                         pb_PenImage.Image = Properties.Resources.pen_green;
                         _nConnectedPens++;
                         b_PenConnected = true;
                         _bApfneeded = true;
                     }
+                    break;
                 }
             }
         }

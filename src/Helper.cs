@@ -72,11 +72,11 @@ namespace CreateLINKProApplication
             if (sTitle.STitlesName == "Calendar")
             {
 
-                // Count is also advanced once per label inside the inner loop, so each page uses
-                // labels-per-page + 1 numbers and skips one. Example: start 1, last 10, 4 labels
-                // per page gives numbers 1-4 and 6-9, skipping 5 and 10. The outer test only runs
-                // between pages, so the last page always gets all its labels.
-                for (Int32 Count = i_StartNumber; Count < i_LabelNumber; Count++)
+                // Count is advanced once per label inside the inner loop, so the numbers run on
+                // without gaps from page to page. Example: start 1, last 10, 4 labels per page
+                // gives numbers 1-4, 5-8 and 9-12. The outer test only runs between pages, so the
+                // last page always gets all its labels.
+                for (Int32 Count = i_StartNumber; Count < i_LabelNumber; )
                 {
                     for (int i = 1; i <= i_LabelsEachPage; i++)
                     {
@@ -100,7 +100,7 @@ namespace CreateLINKProApplication
             if (sTitle.STitlesName == "Welcome Poster")
             {
 
-                for (Int32 Count = i_StartNumber; Count < i_LabelNumber; Count++)
+                for (Int32 Count = i_StartNumber; Count < i_LabelNumber; )
                 {
                     for (int i = 1; i <= i_LabelsEachPage; i++)
 
@@ -137,7 +137,7 @@ namespace CreateLINKProApplication
             if (sTitle.STitlesName == "Talking Class Poster")
             {
                 Int32 iRow = 0;
-                for (Int32 Count = i_StartNumber; Count < i_LabelNumber; Count++)
+                for (Int32 Count = i_StartNumber; Count < i_LabelNumber; )
                 {
                     iRow = iRow + 1;
                     String sRow = "Row " + iRow;
@@ -182,7 +182,7 @@ namespace CreateLINKProApplication
             if (sTitle.STitlesName == "Poster Pack")
             {
 
-                for (Int32 Count = i_StartNumber; Count < i_LabelNumber; Count++)
+                for (Int32 Count = i_StartNumber; Count < i_LabelNumber; )
                 {
                     for (int i = 1; i <= i_LabelsEachPage; i++)
                     {
@@ -201,7 +201,7 @@ namespace CreateLINKProApplication
             if (sTitle.STitlesName != "Welcome Poster" && sTitle.STitlesName != "Calendar" && sTitle.STitlesName != "Talking Class Poster" && sTitle.STitlesName != "Poster Pack")
             {
 
-                for (Int32 Count = i_StartNumber; Count < i_LabelNumber; Count++)
+                for (Int32 Count = i_StartNumber; Count < i_LabelNumber; )
                 {
                         for (int i = 1; i <= i_LabelsEachPage; i++)
                     {

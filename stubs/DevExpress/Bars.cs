@@ -1,0 +1,193 @@
+// Stands in for the DevExpress WinForms controls: the bar manager (DevExpress.XtraBars), of which the
+// program uses only the status bar: a Windows Forms StatusStrip with one label per link of the bar.
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.XtraEditors.Repository;
+
+namespace DevExpress.XtraBars
+{
+    public enum BarCanDockStyle { All, Top, Bottom, Left, Right, Floating }
+    public enum BarDockStyle { None, Top, Bottom, Left, Right }
+    public enum BarItemLinkAlignment { Default, Left, Right }
+    public enum BarItemPaintStyle { Standard, Caption, CaptionGlyph }
+    public enum BarLinkUserDefines { None, PaintStyle }
+
+    #region Items
+
+    public class ItemClickEventArgs : EventArgs
+    {
+        public ItemClickEventArgs(BarItem item) { Item = item; }
+        public BarItem Item { get; private set; }
+    }
+
+    public delegate void ItemClickEventHandler(object sender, ItemClickEventArgs e);
+
+    /// <summary>An item of a bar; each label showing it follows its Caption, and a click on one raises ItemClick.</summary>
+    public class BarItem : Component
+    {
+        readonly List<ToolStripItem> labels = new List<ToolStripItem>();
+        string caption = "";
+
+        public int Id { get; set; }
+        public string Name { get; set; }
+        public BarItemLinkAlignment Alignment { get; set; }
+
+        public string Caption
+        {
+            get { return caption; }
+            set
+            {
+                caption = value ?? "";
+                foreach (var label in labels)
+                    label.Text = caption;
+            }
+        }
+
+        public event ItemClickEventHandler ItemClick;
+
+        internal ToolStripItem CreateLabel()
+        {
+            var label = new ToolStripStatusLabel(caption);
+            label.Click += (s, e) => OnItemClick();
+            labels.Add(label);
+            return label;
+        }
+
+        protected virtual void OnItemClick()
+        {
+            var handler = ItemClick;
+            if (handler != null)
+                handler(this, new ItemClickEventArgs(this));
+        }
+    }
+
+    public class BarStaticItem : BarItem
+    {
+        public StringAlignment TextAlignment { get; set; }
+    }
+
+    public class BarButtonItem : BarItem { }
+
+    public class BarEditItem : BarItem
+    {
+        public RepositoryItem Edit { get; set; }
+    }
+
+    #endregion
+
+    #region Bars
+
+    /// <summary>A link of a bar to one of the manager's items.</summary>
+    public class LinkPersistInfo
+    {
+        public LinkPersistInfo(BarItem item) { Item = item; }
+
+        public LinkPersistInfo(BarLinkUserDefines userDefines, BarItem item, string keyTip, bool beginGroup,
+            bool visible, bool mostRecentlyUsed, int width, Image glyph, BarItemPaintStyle paintStyle)
+            : this(item)
+        {
+        }
+
+        public BarItem Item { get; private set; }
+    }
+
+    public class BarOptions
+    {
+        public bool AllowQuickCustomization { get; set; }
+        public bool DrawDragBorder { get; set; }
+        public bool UseWholeRow { get; set; }
+    }
+
+    public class Bar
+    {
+        public Bar()
+        {
+            LinksPersistInfo = new List<LinkPersistInfo>();
+            OptionsBar = new BarOptions();
+        }
+
+        public string BarName { get; set; }
+        public string Text { get; set; }
+        public BarCanDockStyle CanDockStyle { get; set; }
+        public BarDockStyle DockStyle { get; set; }
+        public int DockCol { get; set; }
+        public int DockRow { get; set; }
+        public List<LinkPersistInfo> LinksPersistInfo { get; private set; }
+        public BarOptions OptionsBar { get; private set; }
+    }
+
+    /// <summary>A strip along one side of the form that holds the bars docked there.</summary>
+    public class BarDockControl : Panel
+    {
+    }
+
+    #endregion
+
+    /// <summary>
+    /// Puts its StatusBar along the bottom of Form (inside the bottom BarDockControl when there is
+    /// one): a label for each link, left-aligned items first and right-aligned ones at the far end.
+    /// </summary>
+    public class BarManager : Component, ISupportInitialize
+    {
+        bool initializing;
+        Bar statusBar;
+        StatusStrip strip;
+
+        public BarManager() : this(null) { }
+
+        public BarManager(IContainer container)
+        {
+            if (container != null)
+                container.Add(this);
+            Bars = new List<Bar>();
+            DockControls = new List<BarDockControl>();
+            Items = new List<BarItem>();
+            RepositoryItems = new List<RepositoryItem>();
+        }
+
+        public List<Bar> Bars { get; private set; }
+        public List<BarDockControl> DockControls { get; private set; }
+        public List<BarItem> Items { get; private set; }
+        public List<RepositoryItem> RepositoryItems { get; private set; }
+        public int MaxItemId { get; set; }
+        public Control Form { get; set; }
+
+        public Bar StatusBar
+        {
+            get { return statusBar; }
+            set { statusBar = value; if (!initializing) ShowStatusBar(); }
+        }
+
+        public void BeginInit() { initializing = true; }
+
+        public void EndInit()
+        {
+            initializing = false;
+            ShowStatusBar();
+        }
+
+        void ShowStatusBar()
+        {
+            if (strip != null)
+            {
+                strip.Parent.Controls.Remove(strip);
+                strip = null;
+            }
+            Control host = DockControls.FirstOrDefault(d => d.Dock == DockStyle.Bottom) ?? Form;
+            if (statusBar == null || host == null)
+                return;
+            strip = new StatusStrip { SizingGrip = false, Dock = host is BarDockControl ? DockStyle.Fill : DockStyle.Bottom };
+            var items = statusBar.LinksPersistInfo.Select(l => l.Item).ToList();
+            foreach (var item in items.Where(i => i.Alignment != BarItemLinkAlignment.Right))
+                strip.Items.Add(item.CreateLabel());
+            strip.Items.Add(new ToolStripStatusLabel { Spring = true });
+            foreach (var item in items.Where(i => i.Alignment == BarItemLinkAlignment.Right))
+                strip.Items.Add(item.CreateLabel());
+            host.Controls.Add(strip);
+        }
+    }
+}

@@ -1,0 +1,569 @@
+// Stands in for the DevExpress WinForms controls: the data grid (GridControl, GridView, GridColumn),
+// drawn by a Windows Forms DataGridView that shows one row per item of the grid's DataSource.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
+using System.ComponentModel;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.Data;
+using DevExpress.LookAndFeel;
+using DevExpress.Utils;
+using DevExpress.XtraGrid.Columns;
+using DevExpress.XtraGrid.Views.Base;
+using DevExpress.XtraGrid.Views.Grid;
+
+namespace DevExpress.XtraGrid
+{
+    public enum ColumnGroupInterval { Default, Value, DisplayText }
+    public enum ColumnSortMode { Default, Value, DisplayText, Custom }
+
+    /// <summary>
+    /// Holds the rows (DataSource: a BindingSource, BindingList or List) and shows them through its
+    /// MainView. A double-click anywhere on the grid raises DoubleClick.
+    /// </summary>
+    public class GridControl : UserControl, ISupportInitialize
+    {
+        object dataSource;
+        BaseView mainView;
+
+        public GridControl()
+        {
+            LookAndFeel = new UserLookAndFeel();
+            ViewCollection = new List<BaseView>();
+        }
+
+        public UserLookAndFeel LookAndFeel { get; private set; }
+        public object MenuManager { get; set; }
+        public List<BaseView> ViewCollection { get; private set; }
+        internal bool Initializing { get; private set; }
+
+        public object DataSource
+        {
+            get { return dataSource; }
+            set
+            {
+                var oldList = dataSource as IBindingList;
+                if (oldList != null)
+                    oldList.ListChanged -= OnListChanged;
+                dataSource = value;
+                var newList = dataSource as IBindingList;
+                if (newList != null)
+                    newList.ListChanged += OnListChanged;
+                RefreshDataSource();
+            }
+        }
+
+        public BaseView MainView
+        {
+            get { return mainView; }
+            set
+            {
+                if (mainView != null)
+                    Controls.Remove(mainView.ViewControl);
+                mainView = value;
+                if (mainView != null)
+                {
+                    mainView.GridControl = this;
+                    mainView.ViewControl.Dock = DockStyle.Fill;
+                    Controls.Add(mainView.ViewControl);
+                }
+            }
+        }
+
+        /// <summary>The rows of DataSource as a list, or null when it holds none.</summary>
+        internal IList Rows { get { return DataHelper.GetList(dataSource); } }
+
+        /// <summary>Re-reads every row of DataSource.</summary>
+        public void RefreshDataSource()
+        {
+            if (mainView != null)
+                mainView.RefreshData();
+        }
+
+        public void BeginInit() { Initializing = true; }
+
+        public void EndInit()
+        {
+            Initializing = false;
+            RefreshDataSource();
+        }
+
+        internal void RaiseDoubleClick(EventArgs e) { OnDoubleClick(e); }
+
+        void OnListChanged(object sender, ListChangedEventArgs e)
+        {
+            if (mainView != null)
+                mainView.OnListChanged(e);
+        }
+    }
+}
+
+namespace DevExpress.XtraGrid.Views.Base
+{
+    /// <summary>A way of showing a GridControl's rows.</summary>
+    public abstract class BaseView : Component, ISupportInitialize
+    {
+        GridControl gridControl;
+
+        public string Name { get; set; }
+
+        public GridControl GridControl
+        {
+            get { return gridControl; }
+            set
+            {
+                if (gridControl == value)
+                    return;
+                gridControl = value;
+                if (value != null && value.MainView != this)
+                    value.MainView = this;
+            }
+        }
+
+        /// <summary>The control that shows the rows inside the GridControl.</summary>
+        internal abstract Control ViewControl { get; }
+
+        public abstract void RefreshData();
+
+        internal abstract void OnListChanged(ListChangedEventArgs e);
+
+        public abstract void BeginInit();
+        public abstract void EndInit();
+    }
+}
+
+namespace DevExpress.XtraGrid.Views.Grid
+{
+    #region Options and appearances (values only)
+
+    public class GridViewAppearances
+    {
+        public GridViewAppearances()
+        {
+            ColumnFilterButton = new AppearanceObject(); ColumnFilterButtonActive = new AppearanceObject();
+            Empty = new AppearanceObject(); EvenRow = new AppearanceObject(); OddRow = new AppearanceObject();
+            FilterCloseButton = new AppearanceObject(); FilterPanel = new AppearanceObject();
+            FixedLine = new AppearanceObject(); FocusedCell = new AppearanceObject(); FocusedRow = new AppearanceObject();
+            FooterPanel = new AppearanceObject(); GroupButton = new AppearanceObject(); GroupFooter = new AppearanceObject();
+            GroupPanel = new AppearanceObject(); GroupRow = new AppearanceObject(); HeaderPanel = new AppearanceObject();
+            HideSelectionRow = new AppearanceObject(); HorzLine = new AppearanceObject(); VertLine = new AppearanceObject();
+            Preview = new AppearanceObject(); Row = new AppearanceObject(); RowSeparator = new AppearanceObject();
+            SelectedRow = new AppearanceObject(); TopNewRow = new AppearanceObject();
+        }
+
+        public AppearanceObject ColumnFilterButton { get; private set; }
+        public AppearanceObject ColumnFilterButtonActive { get; private set; }
+        public AppearanceObject Empty { get; private set; }
+        public AppearanceObject EvenRow { get; private set; }
+        public AppearanceObject OddRow { get; private set; }
+        public AppearanceObject FilterCloseButton { get; private set; }
+        public AppearanceObject FilterPanel { get; private set; }
+        public AppearanceObject FixedLine { get; private set; }
+        public AppearanceObject FocusedCell { get; private set; }
+        public AppearanceObject FocusedRow { get; private set; }
+        public AppearanceObject FooterPanel { get; private set; }
+        public AppearanceObject GroupButton { get; private set; }
+        public AppearanceObject GroupFooter { get; private set; }
+        public AppearanceObject GroupPanel { get; private set; }
+        public AppearanceObject GroupRow { get; private set; }
+        public AppearanceObject HeaderPanel { get; private set; }
+        public AppearanceObject HideSelectionRow { get; private set; }
+        public AppearanceObject HorzLine { get; private set; }
+        public AppearanceObject VertLine { get; private set; }
+        public AppearanceObject Preview { get; private set; }
+        public AppearanceObject Row { get; private set; }
+        public AppearanceObject RowSeparator { get; private set; }
+        public AppearanceObject SelectedRow { get; private set; }
+        public AppearanceObject TopNewRow { get; private set; }
+    }
+
+    public class GridOptionsView
+    {
+        public bool EnableAppearanceEvenRow { get; set; }
+        public bool EnableAppearanceOddRow { get; set; }
+        public bool ShowGroupPanel { get; set; }
+    }
+
+    public class GridOptionsCustomization
+    {
+        public bool AllowGroup { get; set; }
+    }
+
+    public class GridOptionsBehavior
+    {
+        internal GridView View;
+        bool editable = true;
+
+        /// <summary>False makes every column read-only.</summary>
+        public bool Editable
+        {
+            get { return editable; }
+            set { editable = value; if (View != null) View.OnLayoutChanged(); }
+        }
+    }
+
+    #endregion
+
+    /// <summary>
+    /// Shows the rows as a table, one column per visible GridColumn in VisibleIndex order. Row
+    /// handles are positions in the DataSource. Cells edited by the user are written to the row object.
+    /// </summary>
+    public class GridView : BaseView
+    {
+        readonly DataGridView table = new DataGridView
+        {
+            AllowUserToAddRows = false,
+            AllowUserToDeleteRows = false,
+            AllowUserToOrderColumns = false,
+            AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill,
+            MultiSelect = false,
+            BackgroundColor = System.Drawing.SystemColors.Window,
+        };
+        int initCount;
+        bool loading;
+        int focusedRow;
+        GridColumn focusedColumn;
+
+        public GridView()
+        {
+            Columns = new GridColumnCollection(this);
+            Appearance = new GridViewAppearances();
+            OptionsView = new GridOptionsView();
+            OptionsCustomization = new GridOptionsCustomization();
+            OptionsBehavior = new GridOptionsBehavior { View = this };
+            SortInfo = new List<GridColumnSortInfo>();
+            table.CurrentCellChanged += (s, e) => OnCurrentCellChanged();
+            table.CellValueChanged += (s, e) => OnCellValueChanged(e);
+            table.DoubleClick += (s, e) => { if (GridControl != null) GridControl.RaiseDoubleClick(e); };
+        }
+
+        #region Settings
+
+        public GridColumnCollection Columns { get; private set; }
+        public GridViewAppearances Appearance { get; private set; }
+        public GridOptionsView OptionsView { get; private set; }
+        public GridOptionsCustomization OptionsCustomization { get; private set; }
+        public GridOptionsBehavior OptionsBehavior { get; private set; }
+        public int GroupCount { get; set; }
+        public List<GridColumnSortInfo> SortInfo { get; private set; }
+
+        internal override Control ViewControl { get { return table; } }
+
+        IList Rows { get { return GridControl == null ? null : GridControl.Rows; } }
+
+        int RowCount { get { var rows = Rows; return rows == null ? 0 : rows.Count; } }
+
+        bool Initializing { get { return initCount > 0 || (GridControl != null && GridControl.Initializing); } }
+
+        #endregion
+
+        #region Focused cell
+
+        /// <summary>The row the user is on (its position in the DataSource); -1 when there are no rows.</summary>
+        public int FocusedRowHandle
+        {
+            get { return RowCount == 0 ? -1 : Math.Min(focusedRow, RowCount - 1); }
+            set { focusedRow = Math.Max(0, value); ShowFocusedCell(); }
+        }
+
+        /// <summary>The column the user is on; the first visible column until one is chosen.</summary>
+        public GridColumn FocusedColumn
+        {
+            get { return focusedColumn ?? VisibleColumns.FirstOrDefault(); }
+            set { focusedColumn = value; ShowFocusedCell(); }
+        }
+
+        void OnCurrentCellChanged()
+        {
+            var cell = table.CurrentCell;
+            if (loading || cell == null)
+                return;
+            focusedRow = cell.RowIndex;
+            focusedColumn = (GridColumn)table.Columns[cell.ColumnIndex].Tag;
+        }
+
+        /// <summary>Moves the table's current cell to FocusedRowHandle and FocusedColumn.</summary>
+        void ShowFocusedCell()
+        {
+            int row = FocusedRowHandle;
+            if (loading || row < 0 || table.Columns.Count == 0 || row >= table.Rows.Count)
+                return;
+            var column = table.Columns.Cast<DataGridViewColumn>().FirstOrDefault(c => c.Tag == FocusedColumn) ?? table.Columns[0];
+            loading = true;
+            try
+            {
+                table.CurrentCell = table[column.Index, row];
+            }
+            catch (InvalidOperationException)
+            {
+                // The table can refuse while it is not yet shown; the handle and column are kept.
+            }
+            finally
+            {
+                loading = false;
+            }
+        }
+
+        #endregion
+
+        #region Cell values
+
+        /// <summary>The named property of the row's object, shown in a column or not; null when there is none.</summary>
+        public object GetRowCellValue(int rowHandle, string fieldName)
+        {
+            var rows = Rows;
+            if (rows == null || rowHandle < 0 || rowHandle >= rows.Count)
+                return null;
+            return DataHelper.GetValue(rows[rowHandle], fieldName);
+        }
+
+        /// <summary>Writes the column's property of the row's object and shows the new value.</summary>
+        public void SetRowCellValue(int rowHandle, GridColumn column, object value)
+        {
+            var rows = Rows;
+            if (rows == null || column == null || rowHandle < 0 || rowHandle >= rows.Count)
+                return;
+            DataHelper.SetValue(rows[rowHandle], column.FieldName, value);
+            ShowRow(rowHandle);
+        }
+
+        void OnCellValueChanged(DataGridViewCellEventArgs e)
+        {
+            var rows = Rows;
+            if (loading || rows == null || e.RowIndex < 0 || e.RowIndex >= rows.Count || e.ColumnIndex < 0)
+                return;
+            var column = (GridColumn)table.Columns[e.ColumnIndex].Tag;
+            DataHelper.SetValue(rows[e.RowIndex], column.FieldName, table[e.ColumnIndex, e.RowIndex].Value);
+        }
+
+        #endregion
+
+        #region Showing the rows
+
+        IEnumerable<GridColumn> VisibleColumns
+        {
+            get { return Columns.Where(c => c.Visible).OrderBy(c => c.VisibleIndex).ThenBy(c => c.AbsoluteIndex); }
+        }
+
+        /// <summary>Re-reads every row from the DataSource.</summary>
+        public override void RefreshData()
+        {
+            if (Initializing)
+                return;
+            loading = true;
+            table.Rows.Clear();
+            var rows = Rows;
+            if (rows != null && table.Columns.Count > 0)
+            {
+                var tableRows = new List<DataGridViewRow>();
+                foreach (object item in rows)
+                {
+                    var tableRow = new DataGridViewRow();
+                    tableRow.CreateCells(table, CellValues(item));
+                    tableRows.Add(tableRow);
+                }
+                table.Rows.AddRange(tableRows.ToArray());
+            }
+            loading = false;
+            ShowFocusedCell();
+        }
+
+        /// <summary>Builds the table's columns again from Columns, then the rows.</summary>
+        internal void OnLayoutChanged()
+        {
+            if (Initializing)
+                return;
+            loading = true;
+            table.Rows.Clear();
+            table.Columns.Clear();
+            foreach (var column in VisibleColumns)
+            {
+                table.Columns.Add(new DataGridViewTextBoxColumn
+                {
+                    Name = column.Name,
+                    HeaderText = string.IsNullOrEmpty(column.Caption) ? column.FieldName : column.Caption,
+                    FillWeight = Math.Max(1, column.Width),
+                    ReadOnly = !OptionsBehavior.Editable || !column.OptionsColumn.AllowEdit,
+                    SortMode = DataGridViewColumnSortMode.NotSortable,
+                    ToolTipText = column.ToolTip,
+                    Tag = column,
+                });
+            }
+            loading = false;
+            RefreshData();
+        }
+
+        internal override void OnListChanged(ListChangedEventArgs e)
+        {
+            if (Initializing)
+                return;
+            if (e.ListChangedType == ListChangedType.ItemChanged && e.NewIndex < table.Rows.Count)
+                ShowRow(e.NewIndex);
+            else
+                RefreshData();
+        }
+
+        object[] CellValues(object item)
+        {
+            return table.Columns.Cast<DataGridViewColumn>()
+                .Select(c => DataHelper.GetValue(item, ((GridColumn)c.Tag).FieldName))
+                .Select(v => (object)(v == null ? "" : v.ToString()))
+                .ToArray();
+        }
+
+        void ShowRow(int rowHandle)
+        {
+            var rows = Rows;
+            if (rowHandle >= table.Rows.Count || rows == null || rowHandle >= rows.Count)
+            {
+                RefreshData();
+                return;
+            }
+            loading = true;
+            var values = CellValues(rows[rowHandle]);
+            for (int i = 0; i < values.Length; i++)
+                table[i, rowHandle].Value = values[i];
+            loading = false;
+        }
+
+        #endregion
+
+        public override void BeginInit() { initCount++; }
+
+        public override void EndInit()
+        {
+            if (initCount > 0)
+                initCount--;
+            OnLayoutChanged();
+        }
+    }
+}
+
+namespace DevExpress.XtraGrid.Columns
+{
+    using DevExpress.XtraGrid.Views.Grid;
+
+    public class GridColumnOptions
+    {
+        internal GridColumn Column;
+        bool allowEdit = true;
+
+        public bool AllowEdit
+        {
+            get { return allowEdit; }
+            set { allowEdit = value; Column.OnChanged(); }
+        }
+
+        public DefaultBoolean AllowGroup { get; set; }
+    }
+
+    /// <summary>A column of a GridView: the property FieldName of each row, headed by Caption.</summary>
+    public class GridColumn
+    {
+        string caption = "";
+        string fieldName = "";
+        bool visible;
+        int visibleIndex = -1;
+        int width = 75;
+
+        public GridColumn()
+        {
+            OptionsColumn = new GridColumnOptions { Column = this };
+            GroupFormat = new FormatInfo();
+        }
+
+        internal GridView View { get; set; }
+
+        public string Name { get; set; }
+        public GridColumnOptions OptionsColumn { get; private set; }
+        public FormatInfo GroupFormat { get; private set; }
+        public ColumnGroupInterval GroupInterval { get; set; }
+        public ColumnSortMode SortMode { get; set; }
+        public string ToolTip { get; set; }
+
+        /// <summary>The column's position in its view's Columns, shown or not.</summary>
+        public int AbsoluteIndex { get { return View == null ? -1 : View.Columns.IndexOf(this); } }
+
+        public string Caption
+        {
+            get { return caption; }
+            set { caption = value ?? ""; OnChanged(); }
+        }
+
+        public string FieldName
+        {
+            get { return fieldName; }
+            set { fieldName = value ?? ""; OnChanged(); }
+        }
+
+        public bool Visible
+        {
+            get { return visible; }
+            set
+            {
+                visible = value;
+                if (!value)
+                    visibleIndex = -1;
+                OnChanged();
+            }
+        }
+
+        /// <summary>The column's place among the shown columns; -1 hides it.</summary>
+        public int VisibleIndex
+        {
+            get { return visibleIndex; }
+            set
+            {
+                visibleIndex = value;
+                visible = value >= 0;
+                OnChanged();
+            }
+        }
+
+        public int Width
+        {
+            get { return width; }
+            set { width = value; OnChanged(); }
+        }
+
+        internal void OnChanged()
+        {
+            if (View != null)
+                View.OnLayoutChanged();
+        }
+    }
+
+    public class GridColumnCollection : Collection<GridColumn>
+    {
+        readonly GridView view;
+
+        internal GridColumnCollection(GridView view) { this.view = view; }
+
+        public void AddRange(GridColumn[] columns)
+        {
+            foreach (var column in columns)
+                Add(column);
+        }
+
+        protected override void InsertItem(int index, GridColumn item)
+        {
+            base.InsertItem(index, item);
+            item.View = view;
+            view.OnLayoutChanged();
+        }
+    }
+
+    public class GridColumnSortInfo
+    {
+        public GridColumnSortInfo(GridColumn column, ColumnSortOrder sortOrder)
+        {
+            Column = column;
+            SortOrder = sortOrder;
+        }
+
+        public GridColumn Column { get; private set; }
+        public ColumnSortOrder SortOrder { get; private set; }
+    }
+}
