@@ -6,19 +6,23 @@ here="$(cd "$(dirname "$0")" && pwd)"
 cd "$here"
 dotnet build tests/CreateLinkPro.Tests.csproj -nologo -v q || exit 1
 
-export XDG_CONFIG_HOME="$(mktemp -d)"
+packages="$(dotnet nuget locals global-packages -l | sed 's/^global-packages: //')"
+
+# A home of its own, with the Desktop the file dialogs open on, and the program's data folder in it.
+export HOME="$(mktemp -d)"
+export XDG_CONFIG_HOME="$HOME/.config"
+mkdir -p "$HOME/Desktop"
 bash stubs/layout.sh "$XDG_CONFIG_HOME/CreateLINKPro"
 export MONO_IOMAP=all
 export PATH="$here/stubs:$PATH"
 
-packages="$(dotnet nuget locals global-packages -l | sed 's/^global-packages: //')"
 mono "$packages/xunit.runner.console/2.9.3/tools/net472/xunit.console.exe" \
-    tests/bin/Debug/net48/CreateLinkPro.Tests.dll -parallel none -noshadow -xml "$XDG_CONFIG_HOME/results.xml"
+    tests/bin/Debug/net48/CreateLinkPro.Tests.dll -parallel none -noshadow -xml "$HOME/results.xml" </dev/null
 rc=$?
-python3 - "$XDG_CONFIG_HOME/results.xml" <<'PY'
+python3 - "$HOME/results.xml" <<'PY'
 import sys, xml.etree.ElementTree as ET
 a = ET.parse(sys.argv[1]).getroot().find("assembly")
 print("%s passed, %s failed" % (a.get("passed"), int(a.get("failed")) + int(a.get("errors", "0"))))
 PY
-rm -rf "$XDG_CONFIG_HOME"
+rm -rf "$HOME"
 exit $rc

@@ -21,7 +21,7 @@ namespace DevExpress.XtraBars
     public class ItemClickEventArgs : EventArgs
     {
         public ItemClickEventArgs(BarItem item) { Item = item; }
-        public BarItem Item { get; private set; }
+        public BarItem Item { get; }
     }
 
     public delegate void ItemClickEventHandler(object sender, ItemClickEventArgs e);
@@ -92,7 +92,7 @@ namespace DevExpress.XtraBars
         {
         }
 
-        public BarItem Item { get; private set; }
+        public BarItem Item { get; }
     }
 
     public class BarOptions
@@ -104,20 +104,14 @@ namespace DevExpress.XtraBars
 
     public class Bar
     {
-        public Bar()
-        {
-            LinksPersistInfo = new List<LinkPersistInfo>();
-            OptionsBar = new BarOptions();
-        }
-
         public string BarName { get; set; }
         public string Text { get; set; }
         public BarCanDockStyle CanDockStyle { get; set; }
         public BarDockStyle DockStyle { get; set; }
         public int DockCol { get; set; }
         public int DockRow { get; set; }
-        public List<LinkPersistInfo> LinksPersistInfo { get; private set; }
-        public BarOptions OptionsBar { get; private set; }
+        public List<LinkPersistInfo> LinksPersistInfo { get; } = new List<LinkPersistInfo>();
+        public BarOptions OptionsBar { get; } = new BarOptions();
     }
 
     /// <summary>A strip along one side of the form that holds the bars docked there.</summary>
@@ -129,7 +123,7 @@ namespace DevExpress.XtraBars
 
     /// <summary>
     /// Puts its StatusBar along the bottom of Form (inside the bottom BarDockControl when there is
-    /// one): a label for each link, left-aligned items first and right-aligned ones at the far end.
+    /// one): a label for each link, right-aligned items at the far end.
     /// </summary>
     public class BarManager : Component, ISupportInitialize
     {
@@ -143,16 +137,12 @@ namespace DevExpress.XtraBars
         {
             if (container != null)
                 container.Add(this);
-            Bars = new List<Bar>();
-            DockControls = new List<BarDockControl>();
-            Items = new List<BarItem>();
-            RepositoryItems = new List<RepositoryItem>();
         }
 
-        public List<Bar> Bars { get; private set; }
-        public List<BarDockControl> DockControls { get; private set; }
-        public List<BarItem> Items { get; private set; }
-        public List<RepositoryItem> RepositoryItems { get; private set; }
+        public List<Bar> Bars { get; } = new List<Bar>();
+        public List<BarDockControl> DockControls { get; } = new List<BarDockControl>();
+        public List<BarItem> Items { get; } = new List<BarItem>();
+        public List<RepositoryItem> RepositoryItems { get; } = new List<RepositoryItem>();
         public int MaxItemId { get; set; }
         public Control Form { get; set; }
 
@@ -180,13 +170,19 @@ namespace DevExpress.XtraBars
             Control host = DockControls.FirstOrDefault(d => d.Dock == DockStyle.Bottom) ?? Form;
             if (statusBar == null || host == null)
                 return;
-            strip = new StatusStrip { SizingGrip = false, Dock = host is BarDockControl ? DockStyle.Fill : DockStyle.Bottom };
-            var items = statusBar.LinksPersistInfo.Select(l => l.Item).ToList();
-            foreach (var item in items.Where(i => i.Alignment != BarItemLinkAlignment.Right))
-                strip.Items.Add(item.CreateLabel());
-            strip.Items.Add(new ToolStripStatusLabel { Spring = true });
-            foreach (var item in items.Where(i => i.Alignment == BarItemLinkAlignment.Right))
-                strip.Items.Add(item.CreateLabel());
+            strip = new StatusStrip
+            {
+                SizingGrip = false,
+                LayoutStyle = ToolStripLayoutStyle.HorizontalStackWithOverflow,
+                Dock = host is BarDockControl ? DockStyle.Fill : DockStyle.Bottom,
+            };
+            foreach (var link in statusBar.LinksPersistInfo)
+            {
+                var label = link.Item.CreateLabel();
+                if (link.Item.Alignment == BarItemLinkAlignment.Right)
+                    label.Alignment = ToolStripItemAlignment.Right;
+                strip.Items.Add(label);
+            }
             host.Controls.Add(strip);
         }
     }

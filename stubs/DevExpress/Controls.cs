@@ -14,9 +14,7 @@ namespace DevExpress.XtraEditors
     /// <summary>A Form whose BackgroundImageStore shows as its background image.</summary>
     public class XtraForm : Form
     {
-        public XtraForm() { LookAndFeel = new UserLookAndFeel(); }
-
-        public UserLookAndFeel LookAndFeel { get; private set; }
+        public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
 
         public Image BackgroundImageStore
         {
@@ -50,9 +48,7 @@ namespace DevExpress.XtraEditors
     {
         ContentAlignment contentImageAlignment = ContentAlignment.MiddleCenter;
 
-        public PanelControl() { Appearance = new AppearanceObject(); }
-
-        public AppearanceObject Appearance { get; private set; }
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
 
         public new BorderStyles BorderStyle { get; set; }
 
@@ -82,12 +78,11 @@ namespace DevExpress.XtraEditors
     {
         public LabelControl()
         {
-            Appearance = new AppearanceObject();
             AutoSize = true;
             BackColor = Color.Transparent;
         }
 
-        public AppearanceObject Appearance { get; private set; }
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
     }
 
     /// <summary>A push button; DialogResult closes a dialog, ToolTip shows on hover.</summary>
@@ -95,14 +90,8 @@ namespace DevExpress.XtraEditors
     {
         string toolTip;
 
-        public SimpleButton()
-        {
-            Appearance = new AppearanceObject();
-            LookAndFeel = new UserLookAndFeel();
-        }
-
-        public AppearanceObject Appearance { get; private set; }
-        public UserLookAndFeel LookAndFeel { get; private set; }
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
+        public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
         public BorderStyles ButtonStyle { get; set; }
 
         public string ToolTip

@@ -48,8 +48,6 @@ namespace DevExpress.XtraEditors
 
         public string ToolTipTitle { get; set; }
 
-        protected Control InnerControl { get { return inner; } }
-
         /// <summary>Puts the control inside the editor and passes its clicks on as the editor's own.</summary>
         protected void SetInnerControl(Control control)
         {
@@ -287,21 +285,10 @@ namespace DevExpress.XtraEditors
         internal override void OnPropertiesChanged()
         {
             base.OnPropertiesChanged();
-            switch (Properties.SizeMode)
-            {
-                case PictureSizeMode.Stretch:
-                case PictureSizeMode.StretchHorizontal:
-                case PictureSizeMode.StretchVertical:
-                    pictureBox.SizeMode = PictureBoxSizeMode.StretchImage;
-                    break;
-                case PictureSizeMode.Zoom:
-                case PictureSizeMode.Squeeze:
-                    pictureBox.SizeMode = PictureBoxSizeMode.Zoom;
-                    break;
-                default:
-                    pictureBox.SizeMode = PictureBoxSizeMode.Normal;
-                    break;
-            }
+            var mode = Properties.SizeMode;
+            pictureBox.SizeMode = mode == PictureSizeMode.Clip ? PictureBoxSizeMode.Normal
+                : mode == PictureSizeMode.Zoom || mode == PictureSizeMode.Squeeze ? PictureBoxSizeMode.Zoom
+                : PictureBoxSizeMode.StretchImage;
             pictureBox.BorderStyle = Properties.BorderStyle == BorderStyles.NoBorder ? BorderStyle.None : BorderStyle.FixedSingle;
         }
     }

@@ -28,15 +28,9 @@ namespace DevExpress.XtraGrid
         object dataSource;
         BaseView mainView;
 
-        public GridControl()
-        {
-            LookAndFeel = new UserLookAndFeel();
-            ViewCollection = new List<BaseView>();
-        }
-
-        public UserLookAndFeel LookAndFeel { get; private set; }
+        public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
         public object MenuManager { get; set; }
-        public List<BaseView> ViewCollection { get; private set; }
+        public List<BaseView> ViewCollection { get; } = new List<BaseView>();
         internal bool Initializing { get; private set; }
 
         public object DataSource
@@ -140,43 +134,30 @@ namespace DevExpress.XtraGrid.Views.Grid
 
     public class GridViewAppearances
     {
-        public GridViewAppearances()
-        {
-            ColumnFilterButton = new AppearanceObject(); ColumnFilterButtonActive = new AppearanceObject();
-            Empty = new AppearanceObject(); EvenRow = new AppearanceObject(); OddRow = new AppearanceObject();
-            FilterCloseButton = new AppearanceObject(); FilterPanel = new AppearanceObject();
-            FixedLine = new AppearanceObject(); FocusedCell = new AppearanceObject(); FocusedRow = new AppearanceObject();
-            FooterPanel = new AppearanceObject(); GroupButton = new AppearanceObject(); GroupFooter = new AppearanceObject();
-            GroupPanel = new AppearanceObject(); GroupRow = new AppearanceObject(); HeaderPanel = new AppearanceObject();
-            HideSelectionRow = new AppearanceObject(); HorzLine = new AppearanceObject(); VertLine = new AppearanceObject();
-            Preview = new AppearanceObject(); Row = new AppearanceObject(); RowSeparator = new AppearanceObject();
-            SelectedRow = new AppearanceObject(); TopNewRow = new AppearanceObject();
-        }
-
-        public AppearanceObject ColumnFilterButton { get; private set; }
-        public AppearanceObject ColumnFilterButtonActive { get; private set; }
-        public AppearanceObject Empty { get; private set; }
-        public AppearanceObject EvenRow { get; private set; }
-        public AppearanceObject OddRow { get; private set; }
-        public AppearanceObject FilterCloseButton { get; private set; }
-        public AppearanceObject FilterPanel { get; private set; }
-        public AppearanceObject FixedLine { get; private set; }
-        public AppearanceObject FocusedCell { get; private set; }
-        public AppearanceObject FocusedRow { get; private set; }
-        public AppearanceObject FooterPanel { get; private set; }
-        public AppearanceObject GroupButton { get; private set; }
-        public AppearanceObject GroupFooter { get; private set; }
-        public AppearanceObject GroupPanel { get; private set; }
-        public AppearanceObject GroupRow { get; private set; }
-        public AppearanceObject HeaderPanel { get; private set; }
-        public AppearanceObject HideSelectionRow { get; private set; }
-        public AppearanceObject HorzLine { get; private set; }
-        public AppearanceObject VertLine { get; private set; }
-        public AppearanceObject Preview { get; private set; }
-        public AppearanceObject Row { get; private set; }
-        public AppearanceObject RowSeparator { get; private set; }
-        public AppearanceObject SelectedRow { get; private set; }
-        public AppearanceObject TopNewRow { get; private set; }
+        public AppearanceObject ColumnFilterButton { get; } = new AppearanceObject();
+        public AppearanceObject ColumnFilterButtonActive { get; } = new AppearanceObject();
+        public AppearanceObject Empty { get; } = new AppearanceObject();
+        public AppearanceObject EvenRow { get; } = new AppearanceObject();
+        public AppearanceObject OddRow { get; } = new AppearanceObject();
+        public AppearanceObject FilterCloseButton { get; } = new AppearanceObject();
+        public AppearanceObject FilterPanel { get; } = new AppearanceObject();
+        public AppearanceObject FixedLine { get; } = new AppearanceObject();
+        public AppearanceObject FocusedCell { get; } = new AppearanceObject();
+        public AppearanceObject FocusedRow { get; } = new AppearanceObject();
+        public AppearanceObject FooterPanel { get; } = new AppearanceObject();
+        public AppearanceObject GroupButton { get; } = new AppearanceObject();
+        public AppearanceObject GroupFooter { get; } = new AppearanceObject();
+        public AppearanceObject GroupPanel { get; } = new AppearanceObject();
+        public AppearanceObject GroupRow { get; } = new AppearanceObject();
+        public AppearanceObject HeaderPanel { get; } = new AppearanceObject();
+        public AppearanceObject HideSelectionRow { get; } = new AppearanceObject();
+        public AppearanceObject HorzLine { get; } = new AppearanceObject();
+        public AppearanceObject VertLine { get; } = new AppearanceObject();
+        public AppearanceObject Preview { get; } = new AppearanceObject();
+        public AppearanceObject Row { get; } = new AppearanceObject();
+        public AppearanceObject RowSeparator { get; } = new AppearanceObject();
+        public AppearanceObject SelectedRow { get; } = new AppearanceObject();
+        public AppearanceObject TopNewRow { get; } = new AppearanceObject();
     }
 
     public class GridOptionsView
@@ -229,25 +210,22 @@ namespace DevExpress.XtraGrid.Views.Grid
         public GridView()
         {
             Columns = new GridColumnCollection(this);
-            Appearance = new GridViewAppearances();
-            OptionsView = new GridOptionsView();
-            OptionsCustomization = new GridOptionsCustomization();
             OptionsBehavior = new GridOptionsBehavior { View = this };
-            SortInfo = new List<GridColumnSortInfo>();
             table.CurrentCellChanged += (s, e) => OnCurrentCellChanged();
+            table.GotFocus += (s, e) => ShowFocusedCell();
             table.CellValueChanged += (s, e) => OnCellValueChanged(e);
             table.DoubleClick += (s, e) => { if (GridControl != null) GridControl.RaiseDoubleClick(e); };
         }
 
         #region Settings
 
-        public GridColumnCollection Columns { get; private set; }
-        public GridViewAppearances Appearance { get; private set; }
-        public GridOptionsView OptionsView { get; private set; }
-        public GridOptionsCustomization OptionsCustomization { get; private set; }
-        public GridOptionsBehavior OptionsBehavior { get; private set; }
+        public GridColumnCollection Columns { get; }
+        public GridViewAppearances Appearance { get; } = new GridViewAppearances();
+        public GridOptionsView OptionsView { get; } = new GridOptionsView();
+        public GridOptionsCustomization OptionsCustomization { get; } = new GridOptionsCustomization();
+        public GridOptionsBehavior OptionsBehavior { get; }
         public int GroupCount { get; set; }
-        public List<GridColumnSortInfo> SortInfo { get; private set; }
+        public List<GridColumnSortInfo> SortInfo { get; } = new List<GridColumnSortInfo>();
 
         internal override Control ViewControl { get { return table; } }
 
@@ -275,13 +253,24 @@ namespace DevExpress.XtraGrid.Views.Grid
             set { focusedColumn = value; ShowFocusedCell(); }
         }
 
+        /// <summary>
+        /// Follows the cell the user moves to. The table also moves its current cell by itself (when
+        /// it is first shown); that is undone, so the focus set from code stays.
+        /// </summary>
         void OnCurrentCellChanged()
         {
             var cell = table.CurrentCell;
             if (loading || cell == null)
                 return;
-            focusedRow = cell.RowIndex;
-            focusedColumn = (GridColumn)table.Columns[cell.ColumnIndex].Tag;
+            if (table.Focused)
+            {
+                focusedRow = cell.RowIndex;
+                focusedColumn = (GridColumn)table.Columns[cell.ColumnIndex].Tag;
+            }
+            else if (table.IsHandleCreated)
+            {
+                table.BeginInvoke((Action)ShowFocusedCell);
+            }
         }
 
         /// <summary>Moves the table's current cell to FocusedRowHandle and FocusedColumn.</summary>
@@ -468,17 +457,13 @@ namespace DevExpress.XtraGrid.Columns
         int visibleIndex = -1;
         int width = 75;
 
-        public GridColumn()
-        {
-            OptionsColumn = new GridColumnOptions { Column = this };
-            GroupFormat = new FormatInfo();
-        }
+        public GridColumn() { OptionsColumn = new GridColumnOptions { Column = this }; }
 
         internal GridView View { get; set; }
 
         public string Name { get; set; }
-        public GridColumnOptions OptionsColumn { get; private set; }
-        public FormatInfo GroupFormat { get; private set; }
+        public GridColumnOptions OptionsColumn { get; }
+        public FormatInfo GroupFormat { get; } = new FormatInfo();
         public ColumnGroupInterval GroupInterval { get; set; }
         public ColumnSortMode SortMode { get; set; }
         public string ToolTip { get; set; }
@@ -563,7 +548,7 @@ namespace DevExpress.XtraGrid.Columns
             SortOrder = sortOrder;
         }
 
-        public GridColumn Column { get; private set; }
-        public ColumnSortOrder SortOrder { get; private set; }
+        public GridColumn Column { get; }
+        public ColumnSortOrder SortOrder { get; }
     }
 }

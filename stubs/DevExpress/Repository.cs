@@ -16,13 +16,7 @@ namespace DevExpress.XtraEditors.Controls
     /// <summary>A button of a ButtonEdit, LookUpEdit or combo box.</summary>
     public class EditorButton
     {
-        public EditorButton(ButtonPredefines kind)
-        {
-            Kind = kind;
-            Caption = "";
-            Enabled = true;
-            Visible = true;
-        }
+        public EditorButton(ButtonPredefines kind) { Kind = kind; }
 
         public EditorButton(ButtonPredefines kind, string caption, int width, bool enabled, bool visible, bool isLeft,
             ImageLocation imageLocation, Image image, KeyShortcut shortcut, SerializableAppearanceObject appearance,
@@ -30,22 +24,16 @@ namespace DevExpress.XtraEditors.Controls
             : this(kind)
         {
             Caption = caption;
-            Enabled = enabled;
-            Visible = visible;
-            ToolTip = toolTip;
         }
 
-        public ButtonPredefines Kind { get; set; }
-        public string Caption { get; set; }
-        public bool Enabled { get; set; }
-        public bool Visible { get; set; }
-        public string ToolTip { get; set; }
+        public ButtonPredefines Kind { get; }
+        public string Caption { get; }
     }
 
     public class ButtonPressedEventArgs : EventArgs
     {
         public ButtonPressedEventArgs(EditorButton button) { Button = button; }
-        public EditorButton Button { get; private set; }
+        public EditorButton Button { get; }
     }
 
     public delegate void ButtonPressedEventHandler(object sender, ButtonPressedEventArgs e);
@@ -58,14 +46,10 @@ namespace DevExpress.XtraEditors.Controls
         {
             FieldName = fieldName;
             Caption = caption;
-            Width = width;
-            Visible = visible;
         }
 
-        public string FieldName { get; set; }
-        public string Caption { get; set; }
-        public int Width { get; set; }
-        public bool Visible { get; set; }
+        public string FieldName { get; }
+        public string Caption { get; }
     }
 }
 
@@ -81,11 +65,9 @@ namespace DevExpress.XtraEditors.Repository
     {
         int initCount;
 
-        public RepositoryItem() { Appearance = new AppearanceObject(); }
-
         public string Name { get; set; }
         public bool AutoHeight { get; set; }
-        public AppearanceObject Appearance { get; private set; }
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
         public BorderStyles BorderStyle { get; set; }
 
         internal BaseEdit OwnerEdit { get; set; }
@@ -124,8 +106,7 @@ namespace DevExpress.XtraEditors.Repository
 
     public class RepositoryItemButtonEdit : RepositoryItemTextEdit
     {
-        public RepositoryItemButtonEdit() { Buttons = new List<EditorButton>(); }
-        public List<EditorButton> Buttons { get; private set; }
+        public List<EditorButton> Buttons { get; } = new List<EditorButton>();
     }
 
     public class RepositoryItemMemoEdit : RepositoryItemTextEdit { }
@@ -162,9 +143,7 @@ namespace DevExpress.XtraEditors.Repository
         string displayMember = "";
         string valueMember = "";
 
-        public RepositoryItemLookUpEdit() { Columns = new List<LookUpColumnInfo>(); }
-
-        public List<LookUpColumnInfo> Columns { get; private set; }
+        public List<LookUpColumnInfo> Columns { get; } = new List<LookUpColumnInfo>();
 
         /// <summary>A BindingSource or any IList.</summary>
         public object DataSource

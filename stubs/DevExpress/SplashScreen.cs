@@ -64,6 +64,7 @@ namespace DevExpress.XtraSplashScreen
             CloseForm();
             splash = (Form)Activator.CreateInstance(splashFormType);
             splash.Show();
+            Application.DoEvents();
             splash.Refresh();
         }
 
@@ -97,6 +98,7 @@ namespace DevExpress.XtraSplashScreen
             {
                 waitForm.Show();
             }
+            Application.DoEvents();
             waitForm.Refresh();
         }
 
@@ -106,6 +108,7 @@ namespace DevExpress.XtraSplashScreen
             if (waitForm == null)
                 return;
             waitForm.SetDescription(description);
+            Application.DoEvents();
             waitForm.Refresh();
         }
 
@@ -136,8 +139,7 @@ namespace DevExpress.XtraWaitForm
 
         public WaitForm()
         {
-            FormBorderStyle = FormBorderStyle.FixedSingle;
-            ControlBox = false;
+            FormBorderStyle = FormBorderStyle.None;
             ShowInTaskbar = false;
             StartPosition = FormStartPosition.CenterScreen;
             ClientSize = new Size(260, 70);
@@ -163,6 +165,7 @@ namespace DevExpress.XtraWaitForm
         protected override void OnPaint(PaintEventArgs e)
         {
             base.OnPaint(e);
+            e.Graphics.DrawRectangle(SystemPens.ControlDark, 0, 0, ClientSize.Width - 1, ClientSize.Height - 1);
             if (Controls.Count > 0)
                 return;
             using (var bold = new Font(Font, FontStyle.Bold))

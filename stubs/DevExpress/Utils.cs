@@ -16,7 +16,7 @@ namespace DevExpress.Utils
     public class KeyShortcut
     {
         public KeyShortcut(Keys key) { Key = key; }
-        public Keys Key { get; private set; }
+        public Keys Key { get; }
     }
 
     public class FormatInfo
@@ -37,14 +37,13 @@ namespace DevExpress.Utils
 
     public class AppearanceObject
     {
-        public AppearanceObject() { Options = new AppearanceOptions(); }
         public Color BackColor { get; set; }
         public Color BackColor2 { get; set; }
         public Color BorderColor { get; set; }
         public Color ForeColor { get; set; }
         public Font Font { get; set; }
         public Image Image { get; set; }
-        public AppearanceOptions Options { get; private set; }
+        public AppearanceOptions Options { get; } = new AppearanceOptions();
     }
 
     public class SerializableAppearanceObject : AppearanceObject { }
@@ -84,9 +83,7 @@ namespace DevExpress.Utils
             if (property == null || property.IsReadOnly)
                 return;
             if (value != null && !property.PropertyType.IsInstanceOfType(value))
-                value = value is string
-                    ? property.Converter.ConvertFromString((string)value)
-                    : Convert.ChangeType(value, Nullable.GetUnderlyingType(property.PropertyType) ?? property.PropertyType);
+                value = property.Converter.ConvertFrom(value);
             property.SetValue(row, value);
         }
     }
