@@ -212,6 +212,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             Columns = new GridColumnCollection(this);
             OptionsBehavior = new GridOptionsBehavior { View = this };
             table.CurrentCellChanged += (s, e) => OnCurrentCellChanged();
+            table.CellMouseDown += (s, e) => OnCellMouseDown(e);
             table.GotFocus += (s, e) => ShowFocusedCell();
             table.CellValueChanged += (s, e) => OnCellValueChanged(e);
             table.DoubleClick += (s, e) => { if (GridControl != null) GridControl.RaiseDoubleClick(e); };
@@ -271,6 +272,15 @@ namespace DevExpress.XtraGrid.Views.Grid
             {
                 table.BeginInvoke((Action)ShowFocusedCell);
             }
+        }
+
+        /// <summary>A press on a cell puts the focus there, even while the table has no focus yet.</summary>
+        void OnCellMouseDown(DataGridViewCellMouseEventArgs e)
+        {
+            if (e.RowIndex < 0 || e.ColumnIndex < 0)
+                return;
+            focusedRow = e.RowIndex;
+            focusedColumn = (GridColumn)table.Columns[e.ColumnIndex].Tag;
         }
 
         /// <summary>Moves the table's current cell to FocusedRowHandle and FocusedColumn.</summary>
