@@ -190,7 +190,6 @@ namespace CreateLINKProApplication.Tests
                 Assign(form, 2, m.Audio("a.mp3"));
                 Get<GridView>(form, "gridView1").FocusedRowHandle = 2;
                 Get<SimpleButton>(form, "bt_Remove").PerformClick();
-                Get<GridView>(form, "gridView1").RefreshData();
                 Assert.Equal(new[] { "Label 3", "" }, Ui.Rows(Get<GridControl>(form, "dg_TitleAp4List"))[2]);
             }
         }

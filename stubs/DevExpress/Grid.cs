@@ -189,7 +189,8 @@ namespace DevExpress.XtraGrid.Views.Grid
 
     /// <summary>
     /// Shows the rows as a table, one column per visible GridColumn in VisibleIndex order. Row
-    /// handles are positions in the DataSource. Cells edited by the user are written to the row object.
+    /// handles are positions in the DataSource. A cell shows its row object's current value whenever it
+    /// is read or drawn; cells edited by the user are written to the row object.
     /// </summary>
     public class GridView : BaseView
     {
@@ -201,6 +202,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill,
             MultiSelect = false,
             BackgroundColor = System.Drawing.SystemColors.Window,
+            VirtualMode = true,
         };
         int initCount;
         bool loading;
@@ -213,8 +215,9 @@ namespace DevExpress.XtraGrid.Views.Grid
             OptionsBehavior = new GridOptionsBehavior { View = this };
             table.CurrentCellChanged += (s, e) => OnCurrentCellChanged();
             table.CellMouseDown += (s, e) => OnCellMouseDown(e);
-            table.GotFocus += (s, e) => ShowFocusedCell();
-            table.CellValueChanged += (s, e) => OnCellValueChanged(e);
+            table.GotFocus += (s, e) => { ShowFocusedCell(); table.Invalidate(); };
+            table.CellValueNeeded += (s, e) => OnCellValueNeeded(e);
+            table.CellValuePushed += (s, e) => OnCellValuePushed(e);
             table.DoubleClick += (s, e) => { if (GridControl != null) GridControl.RaiseDoubleClick(e); };
         }
 
@@ -325,16 +328,20 @@ namespace DevExpress.XtraGrid.Views.Grid
             if (rows == null || column == null || rowHandle < 0 || rowHandle >= rows.Count)
                 return;
             DataHelper.SetValue(rows[rowHandle], column.FieldName, value);
-            ShowRow(rowHandle);
+            table.Invalidate();
         }
 
-        void OnCellValueChanged(DataGridViewCellEventArgs e)
+        void OnCellValueNeeded(DataGridViewCellValueEventArgs e)
+        {
+            object value = GetRowCellValue(e.RowIndex, ((GridColumn)table.Columns[e.ColumnIndex].Tag).FieldName);
+            e.Value = value == null ? "" : value.ToString();
+        }
+
+        void OnCellValuePushed(DataGridViewCellValueEventArgs e)
         {
             var rows = Rows;
-            if (loading || rows == null || e.RowIndex < 0 || e.RowIndex >= rows.Count || e.ColumnIndex < 0)
-                return;
-            var column = (GridColumn)table.Columns[e.ColumnIndex].Tag;
-            DataHelper.SetValue(rows[e.RowIndex], column.FieldName, table[e.ColumnIndex, e.RowIndex].Value);
+            if (rows != null && e.RowIndex < rows.Count)
+                DataHelper.SetValue(rows[e.RowIndex], ((GridColumn)table.Columns[e.ColumnIndex].Tag).FieldName, e.Value);
         }
 
         #endregion
@@ -346,26 +353,15 @@ namespace DevExpress.XtraGrid.Views.Grid
             get { return Columns.Where(c => c.Visible).OrderBy(c => c.VisibleIndex).ThenBy(c => c.AbsoluteIndex); }
         }
 
-        /// <summary>Re-reads every row from the DataSource.</summary>
+        /// <summary>Shows one table row per row of the DataSource and draws them again.</summary>
         public override void RefreshData()
         {
             if (Initializing)
                 return;
             loading = true;
-            table.Rows.Clear();
-            var rows = Rows;
-            if (rows != null && table.Columns.Count > 0)
-            {
-                var tableRows = new List<DataGridViewRow>();
-                foreach (object item in rows)
-                {
-                    var tableRow = new DataGridViewRow();
-                    tableRow.CreateCells(table, CellValues(item));
-                    tableRows.Add(tableRow);
-                }
-                table.Rows.AddRange(tableRows.ToArray());
-            }
+            table.RowCount = table.Columns.Count > 0 ? RowCount : 0;
             loading = false;
+            table.Invalidate();
             ShowFocusedCell();
         }
 
@@ -396,35 +392,7 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         internal override void OnListChanged(ListChangedEventArgs e)
         {
-            if (Initializing)
-                return;
-            if (e.ListChangedType == ListChangedType.ItemChanged && e.NewIndex < table.Rows.Count)
-                ShowRow(e.NewIndex);
-            else
-                RefreshData();
-        }
-
-        object[] CellValues(object item)
-        {
-            return table.Columns.Cast<DataGridViewColumn>()
-                .Select(c => DataHelper.GetValue(item, ((GridColumn)c.Tag).FieldName))
-                .Select(v => (object)(v == null ? "" : v.ToString()))
-                .ToArray();
-        }
-
-        void ShowRow(int rowHandle)
-        {
-            var rows = Rows;
-            if (rowHandle >= table.Rows.Count || rows == null || rowHandle >= rows.Count)
-            {
-                RefreshData();
-                return;
-            }
-            loading = true;
-            var values = CellValues(rows[rowHandle]);
-            for (int i = 0; i < values.Length; i++)
-                table[i, rowHandle].Value = values[i];
-            loading = false;
+            RefreshData();
         }
 
         #endregion
