@@ -439,11 +439,9 @@ namespace CreateLINKProApplication
 
                 CreateSetting(s_selectedDrive, rcNumber, tb_ProjectName.Text);
 
-                Ap4Maker();
                 splashScreenManager2.SetWaitFormDescription("Compiling audio files into one Ap4 file");
-                // Ap4Maker does not wait for MakeAp4 to exit. This fixed 20000 ms pause on the UI
-                // thread is the only time the tool is given before the result is checked.
-                Thread.Sleep(20000);
+                // Ap4Maker returns once MakeAp4 has exited, so the result is checked at once.
+                Ap4Maker();
 
                 bool b = File.Exists(savePath);
                 if (b)
@@ -467,18 +465,18 @@ namespace CreateLINKProApplication
 
         /// <summary>
         /// Returns the index that prefixes the .ap4 file name. For Label it is the last three
-        /// digits of the chosen IRcNumber, so 59681 gives "681". For Book, a start arrow longer
-        /// than three characters that begins with "60" gives "1" plus its last three digits, so
-        /// "60123" gives "1123". Three characters or fewer are used as they are, and anything else
-        /// stays "1".
+        /// digits of the chosen IRcNumber, so 59681 gives "681", and with no arrow chosen it stays
+        /// "1". For Book, a start arrow longer than three characters that begins with "60" gives
+        /// "1" plus its last three digits, so "60123" gives "1123". Three characters or fewer are
+        /// used as they are, and anything else stays "1".
         /// </summary>
         string GetRCNumber()
         {
             var RCNumber = "1";
-            if (sPublication == "Label")
+            if (sPublication == "Label" && lkp_ChooseStartArrow.EditValue != null)
             {
                 // EditValue is the IRcNumber of the chosen arrow because ValueMember is
-                // "IRcNumber". With no arrow selected it is null, and ToString throws.
+                // "IRcNumber".
                 var st = ((DevExpress.XtraEditors.BaseEdit)lkp_ChooseStartArrow).EditValue.ToString();
                 var s = st.ToString();
                 RCNumber = s.Substring(s.Length - 3);
@@ -640,9 +638,9 @@ namespace CreateLINKProApplication
 
         /// <summary>
         /// Starts a hidden cmd.exe and types the MakeAp4 command into it. The ini is named
-        /// relatively, so it resolves against cmd's working directory. Because WorkingDirectory is
-        /// not set, that is this process's current directory. Closing stdin lets cmd exit after the
-        /// command.
+        /// relatively, so it resolves against cmd's working directory, the application folder
+        /// where CreateSetting writes it. Closing stdin lets cmd exit after the command, and
+        /// reading its output to the end waits for that.
         /// </summary>
         bool Ap4Maker()
         {
@@ -653,7 +651,8 @@ namespace CreateLINKProApplication
                 RedirectStandardOutput = true,
                 UseShellExecute = false,
                 WindowStyle = ProcessWindowStyle.Hidden,
-                CreateNoWindow = true
+                CreateNoWindow = true,
+                WorkingDirectory = sApplicationFolder
             };
             var proc = Process.Start(p);
             if (proc != null)
@@ -662,6 +661,7 @@ namespace CreateLINKProApplication
                 proc.StandardInput.WriteLine(Command);
             }
             proc.StandardInput.Close();
+            proc.StandardOutput.ReadToEnd();
 
             return bIsCreated;
         }
@@ -858,7 +858,7 @@ namespace CreateLINKProApplication
         private void bt_SaveLater_Click(object sender, EventArgs e)
         {
             var saveDialog = new SaveFileDialog();
-            saveDialog.InitialDirectory = Convert.ToString(Environment.SpecialFolder.Personal);
+            saveDialog.InitialDirectory = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
 
             if (selectedType == "Label")
             {
@@ -906,8 +906,7 @@ namespace CreateLINKProApplication
                 }
                 catch (Exception r)
                 {
-                    // Save failures go only to the console. The user sees no message.
-                    Console.WriteLine(r.Message);
+                    MessageBox.Show("Error: Could not save file to disk. Original error: " + r.Message);
                 }
                 Console.ReadLine();
             }
@@ -1051,7 +1050,7 @@ namespace CreateLINKProApplication
             sStartArrow = sCollectedFiles[0].SStartArrow;
             sIntroMusic = sCollectedFiles[0].SIntroMusic;
             sPublication = sCollectedFiles[0].Publication1;
-            if (sPublication == "My Talking PhotoBook" || dd_ChooseProduct.Text.ToString() == "Three Billy Goats" || dd_ChooseProduct.Text.ToString() == "Giant Turnip" || dd_ChooseProduct.Text.ToString() == "Buskers of Berman" || dd_ChooseProduct.Text.ToString() == "Little Red Hen" || dd_ChooseProduct.Text.ToString() == "Goldilocks and the three bears" || dd_ChooseProduct.Text.ToString() == "Talking Class Poster" || dd_ChooseProduct.Text.ToString() == "Calender" || dd_ChooseProduct.Text.ToString() == "Poster Pack")
+            if (sPublication == "My Talking PhotoBook" || sPublication == "Three Billy Goats" || sPublication == "Giant Turnip" || sPublication == "Buskers of Berman" || sPublication == "Little Red Hen" || sPublication == "Goldilocks and the three bears" || sPublication == "Talking Class Poster" || sPublication == "Calender" || sPublication == "Poster Pack")
             {
                 tb_BookNumber.Visible = true;
                 lbstartArrow.Visible = true;
@@ -1077,7 +1076,8 @@ namespace CreateLINKProApplication
 
         }
         /// <summary>
-        /// Book counterpart of the label ClassToForm. The start arrow is read from SStratArrow.
+        /// Book counterpart of the label ClassToForm. The start arrow is read from SStratArrow and
+        /// goes back into the number box.
         /// </summary>
         public void ClassToForm(List<cBookAp4Files> sCollectedFiles)
         {
@@ -1085,12 +1085,12 @@ namespace CreateLINKProApplication
             sStartArrow = sCollectedFiles[0].SStratArrow;
             sIntroMusic = sCollectedFiles[0].SIntroMusic;
             sPublication = sCollectedFiles[0].Publication1;
-            if (sPublication == "My Talking PhotoBook" || dd_ChooseProduct.Text.ToString() == "Three Billy Goats" || dd_ChooseProduct.Text.ToString() == "Giant Turnip" || dd_ChooseProduct.Text.ToString() == "Buskers of Berman" || dd_ChooseProduct.Text.ToString() == "Little Red Hen" || dd_ChooseProduct.Text.ToString() == "Goldilocks and the three bears" || dd_ChooseProduct.Text.ToString() == "Calendar" || dd_ChooseProduct.Text.ToString() == "Talking Class Poster")
+            if (sPublication == "My Talking PhotoBook" || sPublication == "Three Billy Goats" || sPublication == "Giant Turnip" || sPublication == "Buskers of Berman" || sPublication == "Little Red Hen" || sPublication == "Goldilocks and the three bears" || sPublication == "Calendar" || sPublication == "Talking Class Poster" || sPublication == "Welcome Poster" || sPublication == "Poster Pack")
             {
                 tb_BookNumber.Visible = true;
                 lbstartArrow.Visible = true;
                 lkp_ChooseStartArrow.Enabled = false;
-                lbstartArrow.Text = sStartArrow;
+                tb_BookNumber.Text = sStartArrow;
             }
             else
             {
@@ -1119,7 +1119,7 @@ namespace CreateLINKProApplication
             sPublication = dd_ChooseProduct.Text;
             sStartArrow = lkp_ChooseStartArrow.Text;
 
-            if (dd_ChooseProduct.Text.ToString() == "My Talking PhotoBook" || dd_ChooseProduct.Text.ToString() == "Three Billy Goats" || dd_ChooseProduct.Text.ToString() == "Giant Turnip" || dd_ChooseProduct.Text.ToString() == "Buskers of Berman" || dd_ChooseProduct.Text.ToString() == "Little Red Hen" || dd_ChooseProduct.Text.ToString() == "Goldilocks and the three bears" || dd_ChooseProduct.Text.ToString() == "Calendar" || dd_ChooseProduct.Text.ToString() == "Talking Class Poster" || dd_ChooseProduct.Text.ToString() == "Poster Pack")
+            if (dd_ChooseProduct.Text.ToString() == "My Talking PhotoBook" || dd_ChooseProduct.Text.ToString() == "Three Billy Goats" || dd_ChooseProduct.Text.ToString() == "Giant Turnip" || dd_ChooseProduct.Text.ToString() == "Buskers of Berman" || dd_ChooseProduct.Text.ToString() == "Little Red Hen" || dd_ChooseProduct.Text.ToString() == "Goldilocks and the three bears" || dd_ChooseProduct.Text.ToString() == "Calendar" || dd_ChooseProduct.Text.ToString() == "Welcome Poster" || dd_ChooseProduct.Text.ToString() == "Talking Class Poster" || dd_ChooseProduct.Text.ToString() == "Poster Pack")
             {
                 sStartArrow = tb_BookNumber.Text;
  
@@ -1376,15 +1376,14 @@ namespace CreateLINKProApplication
 
         /// <summary>
         /// Takes the first "1_*.ap4" in the pen's Ap4 folder, so "1_Farm.ap4" on "E:\" gives
-        /// "E:\Rec\1_Farm_REC". If there is no Ap4 folder, GetFiles throws
-        /// DirectoryNotFoundException.
+        /// "E:\Rec\1_Farm_REC". With no such file, or no Ap4 folder, the result is null.
         /// </summary>
         private string FindStartArrow()
         {
             String sFilePath = null;
 
             var directory = new DirectoryInfo(s_selectedDrive + "/Ap4");
-            var files = directory.GetFiles("1_*.ap4");
+            var files = directory.Exists ? directory.GetFiles("1_*.ap4") : new FileInfo[0];
             if (files.Length > 0)
             {
                 sFilePath = s_selectedDrive + "Rec\\" + Path.GetFileNameWithoutExtension(files[0].FullName) + "_REC";
@@ -1401,9 +1400,9 @@ namespace CreateLINKProApplication
                 if (lkp_ChooseStartArrow != null)
                 {
 
-                    var st = ((DevExpress.XtraEditors.BaseEdit)lkp_ChooseStartArrow).EditValue.ToString();
+                    var st = ((DevExpress.XtraEditors.BaseEdit)lkp_ChooseStartArrow).EditValue;
                     // The lookup value is the arrow's IRcNumber. With nothing selected it is null,
-                    // and ToString throws.
+                    // which converts to 0, an arrow with no recording.
                     var sFile = sSingleFile(Convert.ToInt32(st));
                     if (File.Exists(sFile))
                     {
@@ -1473,13 +1472,12 @@ namespace CreateLINKProApplication
 
         }
         /// <summary>
-        /// iHelpCount is not clamped. Next past the last tip or Previous before the first indexes
-        /// outside dHelp, which throws ArgumentOutOfRangeException.
+        /// Next on the last tip and Previous on the first leave the tip where it is.
         /// </summary>
         public void ShowNext(object s, EventArgs e)
         {
             String keyName = (String)s;
-            if (s == "Next")
+            if (s == "Next" && iHelpCount < dHelp.Count - 1)
             {
                 iHelpCount++;
 
@@ -1492,7 +1490,7 @@ namespace CreateLINKProApplication
                 panelControl1.Controls.Add(c);
                 c.BringToFront();
             }
-            if (s == "Previous")
+            if (s == "Previous" && iHelpCount > 0)
             {
 
                 iHelpCount--;

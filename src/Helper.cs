@@ -392,6 +392,7 @@ namespace CreateLINKProApplication
                 // Draining stdout keeps sox from stalling on a full pipe buffer. It also blocks
                 // until sox closes its output, which normally means the conversion has finished.
                 Proc.StandardOutput.ReadToEnd();
+                Proc.Dispose();
             }
            
         }

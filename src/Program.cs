@@ -21,6 +21,11 @@ namespace CreateLINKProApplication
         [STAThread]
         static void Main()
         {
+            // These two calls have to come before the first window is created, the update dialog
+            // included. SetCompatibleTextRenderingDefault throws once a window exists.
+            Application.EnableVisualStyles();
+            Application.SetCompatibleTextRenderingDefault(false);
+
             #region Auto update section
             UpdateController updateController = new UpdateController();
             updateController.ApplicationId = new Guid("00000000-0000-0000-0000-000000000000");
@@ -43,10 +48,6 @@ namespace CreateLINKProApplication
             }
             #endregion
             
-            // These two calls have to come before the first window is created.
-            // SetCompatibleTextRenderingDefault throws once a window exists.
-            Application.EnableVisualStyles();
-            Application.SetCompatibleTextRenderingDefault(false);
             // Skins are enabled and registered before the style is chosen and before the main form
             // is built, so the form is created with the skin already applied.
             SkinManager.EnableFormSkins();

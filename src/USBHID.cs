@@ -21,7 +21,7 @@ namespace CreateLINKProApplication
             // we'll provide a GUID, specify present and interface devices, and ask for all devices
             IntPtr hDevInfo = Win32.SetupDiGetClassDevs(ref DeviceInterfaceClass, 0, IntPtr.Zero, 18); // DIGCF_PRESENT | DIGCF_DEVICEINTERFACE
             // If the device set cannot be created, nothing is enumerated.
-            if (hDevInfo.ToInt32() != -1) // INVALID_HANDLE_VALUE
+            if (hDevInfo.ToInt64() != -1) // INVALID_HANDLE_VALUE
             {
                 // alloc some memory for the detail
                 IntPtr ptrBuf = Marshal.AllocHGlobal(2048);
@@ -147,8 +147,8 @@ namespace CreateLINKProApplication
 
     /// <summary>
     /// Maps the parent (bus) device's driver key to the data of the disk under it. A disk is left
-    /// out when its parent cannot be opened or the parent's driver key cannot be read. Add throws
-    /// if two disks report the same parent key.
+    /// out when its parent cannot be opened or the parent's driver key cannot be read. If two disks
+    /// report the same parent key, the first one found is kept.
     /// </summary>
     internal class DiskDeviceDriverKeys : System.Collections.Generic.Dictionary<string, DiskDeviceDriverKeys.DiskDevice>
     {
@@ -181,8 +181,8 @@ namespace CreateLINKProApplication
                 didd = new Win32.SP_DEVICE_INTERFACE_DETAIL_DATA();
                 // For the detail structure, cbSize is the size of the fixed header, not of the
                 // whole buffer. That is a 4-byte size field plus one character, so 6 with 2-byte
-                // characters.
-                didd.cbSize = 4 + Marshal.SystemDefaultCharSize;
+                // characters, padded to 8 in a 64-bit process.
+                didd.cbSize = IntPtr.Size == 8 ? 8 : 4 + Marshal.SystemDefaultCharSize;
 
                 bus_da = new Win32.SP_DEVINFO_DATA();
                 bus_da.cbSize = Marshal.SizeOf(bus_da);
@@ -207,7 +207,7 @@ namespace CreateLINKProApplication
             IntPtr hDevInfo = Win32.SetupDiGetClassDevs(ref DiskDeviceClassGuid, 0, IntPtr.Zero, 18); // DIGCF_PRESENT | DIGCF_DEVICEINTERFACE
 
             // Ok, loop through the disk devices
-            if (hDevInfo.ToInt32() != -1) // INVALID_HANDLE_VALUE
+            if (hDevInfo.ToInt64() != -1) // INVALID_HANDLE_VALUE
             {
                 // alloc some memory for the detail
                 IntPtr ptrBuf = Marshal.AllocHGlobal(2048);
@@ -276,7 +276,8 @@ namespace CreateLINKProApplication
                                     {
                                         // The disk is keyed by its parent's driver key so that a
                                         // bus device can be traced to its disk.
-                                        Add(diskDevice.BusDriverKey, diskDevice);
+                                        if (!ContainsKey(diskDevice.BusDriverKey))
+                                            Add(diskDevice.BusDriverKey, diskDevice);
                                     }
                                 }
                             }
@@ -310,7 +311,7 @@ namespace CreateLINKProApplication
             IntPtr hDevInfo = Win32.SetupDiGetClassDevs(ref DiskDeviceClassGuid, 0, IntPtr.Zero, 18); // DIGCF_PRESENT | DIGCF_DEVICEINTERFACE
 
             // Ok, loop through the disk devices
-            if (hDevInfo.ToInt32() != -1) // INVALID_HANDLE_VALUE
+            if (hDevInfo.ToInt64() != -1) // INVALID_HANDLE_VALUE
             {
                 // alloc some memory for the detail
                 IntPtr ptrBuf = Marshal.AllocHGlobal(2048);

@@ -116,6 +116,12 @@ namespace CreateLINKProApplication.Tests
                 Assert.Equal(372, days.Count);
                 Assert.Equal(new[] { "January", "Day 1", "" }, days[0]);
                 Assert.Equal("60123", Get<LabelControl>(form, "lbStartArrowName").Text);
+
+                Get<SimpleButton>(form, "bt_StartOver").PerformClick();
+                Choose(form, "Welcome Poster");
+                Get<SimpleButton>(form, "simpleButton1").PerformClick();
+                Assert.Equal(4, Ui.Rows(Get<GridControl>(form, "dg_BookTitles")).Count);
+                Assert.Equal("60123", Get<LabelControl>(form, "lbStartArrowName").Text);
             }
         }
 
@@ -211,6 +217,9 @@ namespace CreateLINKProApplication.Tests
                 Assert.Equal(new[] { "Label 1", "Label 4" }, saved.Select(s => s.SLabelName));
                 Assert.All(saved, s => Assert.Equal("Start Arrow 1", s.SStartArrow));
                 Assert.Equal(m.Dir + "/b.mp3", saved[1].SLabelLocation);
+
+                var refused = Ui.Answer(() => Ui.Click(form, "bt_SaveLater_Click"), Ui.File("/proc/Farm.clp"));
+                Assert.Contains("Error: Could not save file to disk.", refused.Last());
             }
         }
 
@@ -225,6 +234,7 @@ namespace CreateLINKProApplication.Tests
                     new XmlSerializer(typeof(List<cTitleAp4File>)).Serialize(writer, rows);
 
                 var form = Ui.Start();
+                Choose(form, "Three Billy Goats");
                 var seen = Ui.Answer(() => Ui.Click(form, "btOpenExisting_Click"), Ui.File(file));
                 Assert.Single(seen);
                 Assert.True(Ui.InFront(Get<PanelControl>(form, "pnl_SoundSpots")));
@@ -234,6 +244,13 @@ namespace CreateLINKProApplication.Tests
                 var shown = Ui.Rows(Get<GridControl>(form, "dg_TitleAp4List"));
                 Assert.Equal(273, shown.Count);
                 Assert.Equal(new[] { "Label 2", m.Dir + "/a.mp3" }, shown[1]);
+
+                var book = Path.Combine(m.Dir, "Album.blp");
+                var pages = new List<cBookAp4Files> { new cBookAp4Files("Album", "", "", "1", m.Dir + "/a.mp3", "Top Corner", 33801, "Poster Pack", 0, "60123") };
+                using (var writer = new StreamWriter(book))
+                    new XmlSerializer(typeof(List<cBookAp4Files>)).Serialize(writer, pages);
+                Ui.Answer(() => Ui.Click(form, "btOpenExisting_Click"), Ui.File(book));
+                Assert.Equal("60123", Get<TextEdit>(form, "tb_BookNumber").Text);
             }
         }
 
@@ -280,6 +297,10 @@ namespace CreateLINKProApplication.Tests
                     File.ReadAllLines(data + "AudioCSV.csv"));
                 var ap4Path = File.ReadAllLines(data + "setting.ini").Single(l => l.StartsWith("Ap4Path = ")).Substring(10);
                 Assert.Equal(m.Drive + "/Ap4/288_Farm.ap4", Path.GetFullPath(ap4Path.Replace('\\', '/')));
+
+                var noArrow = NewProject("SET A (Small Circles)");
+                Assert.StartsWith("Success", Ui.Answer(() => Ui.Call(noArrow, "CreateFile", null, null)).Single());
+                Assert.True(File.Exists(Path.Combine(m.Drive, "Ap4", "1_Farm.ap4")));
             }
         }
 
@@ -320,6 +341,10 @@ namespace CreateLINKProApplication.Tests
                 File.WriteAllText(Path.Combine(m.Drive, "Ap4", "1_Farm.ap4"), "");
                 var rec = m.Audio("E:/Rec/1_Farm_REC/Rec28672/Rec30976/Rec30992/REC31001.wav");
                 var form = NewProject("SET A (Small Circles)");
+                Directory.Move(Path.Combine(m.Drive, "Ap4"), Path.Combine(m.Dir, "Ap4"));
+                Assert.Single(Ui.Answer(() => Get<SimpleButton>(form, "btScanpen").PerformClick()));
+                Assert.Equal("", Ui.Rows(Get<GridControl>(form, "dg_TitleAp4List"))[0][1]);
+                Directory.Move(Path.Combine(m.Dir, "Ap4"), Path.Combine(m.Drive, "Ap4"));
                 var seen = Ui.Answer(() => Get<SimpleButton>(form, "btScanpen").PerformClick());
                 Assert.Equal("Scan PenPAL", seen[0].Split(':')[0]);
                 var rows = Ui.Rows(Get<GridControl>(form, "dg_TitleAp4List"));
@@ -335,9 +360,10 @@ namespace CreateLINKProApplication.Tests
             {
                 File.WriteAllText(Path.Combine(m.Drive, "Ap4", "1_Farm.ap4"), "");
                 var form = Ui.Start();
+                var none = new[] { "No Recording: No Recording has been found at this Start Arrow" };
+                Assert.Equal(none, Ui.Answer(() => Ui.Click(form, "btScanStartArrow_Click")));
                 Choose(form, "Talking Play Mats");
-                var seen = Ui.Answer(() => Ui.Click(form, "btScanStartArrow_Click"));
-                Assert.Equal(new[] { "No Recording: No Recording has been found at this Start Arrow" }, seen);
+                Assert.Equal(none, Ui.Answer(() => Ui.Click(form, "btScanStartArrow_Click")));
 
                 var rec = m.Audio("E:/Rec/1_Farm_REC/Rec57344/Rec59136/Rec59280/REC59288.wav");
                 Assert.Empty(Ui.Answer(() => Ui.Click(form, "btScanStartArrow_Click")));
@@ -410,9 +436,13 @@ namespace CreateLINKProApplication.Tests
                 Get<SimpleButton>(tip, "bt_Next").PerformClick();
                 Assert.Equal(product.Bottom, tip.Top);
                 Assert.Equal("Step 2", Get<LabelControl>(tip, "lb_Heading").Text);
+                Get<SimpleButton>(tip, "bt_Next").PerformClick();
+                Assert.Equal("Step 2", Get<LabelControl>(tip, "lb_Heading").Text);
 
                 Get<SimpleButton>(tip, "bt_Previous").PerformClick();
                 Assert.Equal(name.Bottom, tip.Top);
+                Get<SimpleButton>(tip, "bt_Previous").PerformClick();
+                Assert.Equal("Step 1", Get<LabelControl>(tip, "lb_Heading").Text);
             }
         }
     }
