@@ -360,7 +360,7 @@ namespace CreateLINKProApplication
         public SerializeAp4 FormToClass()
         {
             SerializeAp4 fileCollection = new SerializeAp4();
-            fileCollection.SProduct = dd_ChooseProduct.Text.ToString(); 
+            fileCollection.SProduct = dd_ChooseProduct.Text; 
             fileCollection.SProjectName = tb_ProjectName.Text;
             return fileCollection;
         }
@@ -477,8 +477,7 @@ namespace CreateLINKProApplication
             {
                 // EditValue is the IRcNumber of the chosen arrow because ValueMember is
                 // "IRcNumber".
-                var st = ((DevExpress.XtraEditors.BaseEdit)lkp_ChooseStartArrow).EditValue.ToString();
-                var s = st.ToString();
+                var s = lkp_ChooseStartArrow.EditValue.ToString();
                 RCNumber = s.Substring(s.Length - 3);
             }
             if (sPublication == "Book")
@@ -751,7 +750,7 @@ namespace CreateLINKProApplication
         /// </summary>
         private void dd_ChooseProduct_EditValueChanged(object sender, EventArgs e)
         {
-            if (dd_ChooseProduct.Text.ToString() == "My Talking PhotoBook" || dd_ChooseProduct.Text.ToString() == "Three Billy Goats" || dd_ChooseProduct.Text.ToString() == "Giant Turnip" || dd_ChooseProduct.Text.ToString() == "Buskers of Berman" || dd_ChooseProduct.Text.ToString() == "Little Red Hen" || dd_ChooseProduct.Text.ToString() == "Goldilocks and the three bears" || dd_ChooseProduct.Text.ToString() == "Calendar" || dd_ChooseProduct.Text.ToString() == "Welcome Poster" || dd_ChooseProduct.Text.ToString() == "Talking Class Poster" || dd_ChooseProduct.Text.ToString() == "Poster Pack")
+            if (dd_ChooseProduct.Text == "My Talking PhotoBook" || dd_ChooseProduct.Text == "Three Billy Goats" || dd_ChooseProduct.Text == "Giant Turnip" || dd_ChooseProduct.Text == "Buskers of Berman" || dd_ChooseProduct.Text == "Little Red Hen" || dd_ChooseProduct.Text == "Goldilocks and the three bears" || dd_ChooseProduct.Text == "Calendar" || dd_ChooseProduct.Text == "Welcome Poster" || dd_ChooseProduct.Text == "Talking Class Poster" || dd_ChooseProduct.Text == "Poster Pack")
             {
                 tb_BookNumber.Visible = true;
                 lbstartArrow.Visible = true;
@@ -760,7 +759,7 @@ namespace CreateLINKProApplication
                 selectedType = "Book";
                 tb_BookNumber.Location = new System.Drawing.Point(15, 243);
             }
-            else if (dd_ChooseProduct.Text.ToString() == "Talking Play Mats")
+            else if (dd_ChooseProduct.Text == "Talking Play Mats")
             {
                 tb_BookNumber.Visible = false;
                 lkp_ChooseStartArrow.Enabled = true;
@@ -1115,11 +1114,11 @@ namespace CreateLINKProApplication
         public void FormData()
         {
             sProjectName = tb_ProjectName.Text;
-            sIntroMusic = tb_fileBowser.Text.ToString();
+            sIntroMusic = tb_fileBowser.Text;
             sPublication = dd_ChooseProduct.Text;
             sStartArrow = lkp_ChooseStartArrow.Text;
 
-            if (dd_ChooseProduct.Text.ToString() == "My Talking PhotoBook" || dd_ChooseProduct.Text.ToString() == "Three Billy Goats" || dd_ChooseProduct.Text.ToString() == "Giant Turnip" || dd_ChooseProduct.Text.ToString() == "Buskers of Berman" || dd_ChooseProduct.Text.ToString() == "Little Red Hen" || dd_ChooseProduct.Text.ToString() == "Goldilocks and the three bears" || dd_ChooseProduct.Text.ToString() == "Calendar" || dd_ChooseProduct.Text.ToString() == "Welcome Poster" || dd_ChooseProduct.Text.ToString() == "Talking Class Poster" || dd_ChooseProduct.Text.ToString() == "Poster Pack")
+            if (dd_ChooseProduct.Text == "My Talking PhotoBook" || dd_ChooseProduct.Text == "Three Billy Goats" || dd_ChooseProduct.Text == "Giant Turnip" || dd_ChooseProduct.Text == "Buskers of Berman" || dd_ChooseProduct.Text == "Little Red Hen" || dd_ChooseProduct.Text == "Goldilocks and the three bears" || dd_ChooseProduct.Text == "Calendar" || dd_ChooseProduct.Text == "Welcome Poster" || dd_ChooseProduct.Text == "Talking Class Poster" || dd_ChooseProduct.Text == "Poster Pack")
             {
                 sStartArrow = tb_BookNumber.Text;
  
@@ -1400,7 +1399,7 @@ namespace CreateLINKProApplication
                 if (lkp_ChooseStartArrow != null)
                 {
 
-                    var st = ((DevExpress.XtraEditors.BaseEdit)lkp_ChooseStartArrow).EditValue;
+                    var st = lkp_ChooseStartArrow.EditValue;
                     // The lookup value is the arrow's IRcNumber. With nothing selected it is null,
                     // which converts to 0, an arrow with no recording.
                     var sFile = sSingleFile(Convert.ToInt32(st));
@@ -1477,7 +1476,7 @@ namespace CreateLINKProApplication
         public void ShowNext(object s, EventArgs e)
         {
             String keyName = (String)s;
-            if (s == "Next" && iHelpCount < dHelp.Count - 1)
+            if (keyName == "Next" && iHelpCount < dHelp.Count - 1)
             {
                 iHelpCount++;
 
@@ -1490,7 +1489,7 @@ namespace CreateLINKProApplication
                 panelControl1.Controls.Add(c);
                 c.BringToFront();
             }
-            if (s == "Previous" && iHelpCount > 0)
+            if (keyName == "Previous" && iHelpCount > 0)
             {
 
                 iHelpCount--;

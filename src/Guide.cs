@@ -73,8 +73,8 @@ namespace CreateLINKProApplication
                 {
                     lb_StepNumber.Text = "Step " + i.ToString() + " :";
                     lb_StepTitle.Text = tuitorial.SProjectLabel;
-                    richTextBox1.Rtf = tuitorial.SText.ToString();
-                    image_StepImage.Image = (Image)tuitorial.SImageLocation;
+                    richTextBox1.Rtf = tuitorial.SText;
+                    image_StepImage.Image = tuitorial.SImageLocation;
                     // Both arrows are shown again first, so leaving an end step brings back the
                     // arrow hidden there.
                     pb_Previous.Visible = true;

@@ -241,7 +241,7 @@ namespace CreateLINKProApplication
         /// </summary>
         public String sLocationFile(Int32 IndexNum, String sRecFolder)
         {
-            String toLocate = "REC" + (IndexNum).ToString() + ".wav";
+            String toLocate = "REC" + IndexNum + ".wav";
 
             int NumberinQuestion = IndexNum;
 
@@ -295,7 +295,7 @@ namespace CreateLINKProApplication
             // A new DateTimeFormatInfo is culture-independent, so month names do not follow the
             // PC's regional settings.
             DateTimeFormatInfo d = new DateTimeFormatInfo();
-            String sMonthName = d.GetMonthName(iMonthNumber).ToString();
+            String sMonthName = d.GetMonthName(iMonthNumber);
 
             return sMonthName;
         }
