@@ -124,7 +124,6 @@ namespace CreateLINKProApplication
                         b_PenConnected = true;
                         pb_PenImage.Image = Properties.Resources.pen_green;
                         _nConnectedPens++;
-                        b_PenConnected = true;
                     }
                     if (KVP.Key == "PENfriend")
                     {
@@ -134,10 +133,9 @@ namespace CreateLINKProApplication
                         b_PenConnected = true;
                         pb_PenImage.Image = Properties.Resources.pen_green;
                         _nConnectedPens++;
-                        b_PenConnected = true;
                         _bApfneeded = true;
                     }
-                    if (KVP.Key == "RecorderPEN" || KVP.Key == "RecorderPEN Generation 1" || KVP.Key == "RecorderPEN Generation 1" || KVP.Key == "RecorderPEN Generation 2" || KVP.Key == "RecorderPEN Generation 3 (dark blue)" || KVP.Key == "RecorderPEN Generation 3 (Black Top)")
+                    if (KVP.Key == "RecorderPEN" || KVP.Key == "RecorderPEN Generation 1" || KVP.Key == "RecorderPEN Generation 2" || KVP.Key == "RecorderPEN Generation 3 (dark blue)" || KVP.Key == "RecorderPEN Generation 3 (Black Top)")
                     {
                         lb_PenStatus.Caption = "RecorderPEN Connected";
                         var _penpal = new USBMassSorageDevice("", sDeviceID);
@@ -145,7 +143,6 @@ namespace CreateLINKProApplication
                         b_PenConnected = true;
                         pb_PenImage.Image = Properties.Resources.pen_green;
                         _nConnectedPens++;
-                        b_PenConnected = true;
                         _bApfneeded = true;
                     }
                     break;
@@ -380,8 +377,7 @@ namespace CreateLINKProApplication
                 try
                 {
 
-                    var filename = dialog.FileName;
-                    gridView1.SetRowCellValue(gridView1.FocusedRowHandle, gridView1.FocusedColumn, filename);
+                    gridView1.SetRowCellValue(gridView1.FocusedRowHandle, gridView1.FocusedColumn, dialog.FileName);
                 }
                 catch (Exception)
                 {
@@ -487,9 +483,9 @@ namespace CreateLINKProApplication
                 if (s.Length > 3)
                 {
 
-                    if (s[0].ToString() == "6")
+                    if (s[0] == '6')
                     {
-                        if (s[1].ToString() == "0")
+                        if (s[1] == '0')
                         {
                             RCNumber = "1" + s.Substring(s.Length - 3);
                         }
@@ -734,8 +730,7 @@ namespace CreateLINKProApplication
                 try
                 {
 
-                    var filename = dialog.FileName;
-                    gridView2.SetRowCellValue(gridView2.FocusedRowHandle, gridView2.FocusedColumn, filename);
+                    gridView2.SetRowCellValue(gridView2.FocusedRowHandle, gridView2.FocusedColumn, dialog.FileName);
                 }
                 catch (Exception)
                 {
@@ -790,8 +785,7 @@ namespace CreateLINKProApplication
             if (selectedType == "Book")
             {
                 var f = new Preview(l_MasterBookFiles);
-                var x = f.ShowDialog();
-                if (x == DialogResult.OK)
+                if (f.ShowDialog() == DialogResult.OK)
                 {
                     CreateFile(null, null);
                 }
@@ -799,8 +793,7 @@ namespace CreateLINKProApplication
             if (selectedType == "Label")
             {
                 var f = new Preview(l_MasterFiles);
-                var x = f.ShowDialog();
-                if (x == DialogResult.OK)
+                if (f.ShowDialog() == DialogResult.OK)
                 {
                     CreateFile(null, null);
                 }
@@ -953,8 +946,7 @@ namespace CreateLINKProApplication
 
                         if (fileType=="Label")
                         {
-                            var bookData = new List<cTitleAp4File>();
-                            bookData = (List<cTitleAp4File>)sr.Deserialize(xmlReader);
+                            var bookData = (List<cTitleAp4File>)sr.Deserialize(xmlReader);
                             tr.Close();
 
                             Size = new System.Drawing.Size(887, 610);
@@ -983,8 +975,7 @@ namespace CreateLINKProApplication
                         }
                         if (fileType == "Book")
                         {
-                            var bookData = new List<cBookAp4Files>();
-                            bookData = (List<cBookAp4Files>)sr.Deserialize(xmlReader);
+                            var bookData = (List<cBookAp4Files>)sr.Deserialize(xmlReader);
                             tr.Close();
 
                             Size = new System.Drawing.Size(887, 610);
@@ -1135,8 +1126,7 @@ namespace CreateLINKProApplication
 
         private void bt_PlayButton_Click(object sender, EventArgs e)
         {
-            var sfileLocation = tb_fileBowser.Text;
-            PlaySound(sfileLocation);
+            PlaySound(tb_fileBowser.Text);
 
         }
 
@@ -1172,17 +1162,16 @@ namespace CreateLINKProApplication
             if (axWindowsMediaPlayer1.playState == WMPLib.WMPPlayState.wmppsStopped || axWindowsMediaPlayer1.playState == WMPLib.WMPPlayState.wmppsUndefined || axWindowsMediaPlayer1.playState == WMPLib.WMPPlayState.wmppsReady)
             {
 
-                var DataGrid = selectedGrid;
-                DataGrid.GridControl.Focus();
-                var aNum = DataGrid.FocusedRowHandle;
+                selectedGrid.GridControl.Focus();
+                var aNum = selectedGrid.FocusedRowHandle;
                 object vCellValue = null;
                 if (selectedGrid.Name == "gridView1")
                 {
-                    vCellValue = DataGrid.GetRowCellValue(aNum, "SLabelLocation");
+                    vCellValue = selectedGrid.GetRowCellValue(aNum, "SLabelLocation");
                 }
                 if (selectedGrid.Name == "gridView2")
                 {
-                    vCellValue = DataGrid.GetRowCellValue(aNum, "SLocation");
+                    vCellValue = selectedGrid.GetRowCellValue(aNum, "SLocation");
                 }
 
                 if (vCellValue != null)
@@ -1218,13 +1207,12 @@ namespace CreateLINKProApplication
         /// </summary>
         private void bt_Remove_Click(object sender, EventArgs e)
         {
-            var DataGrid = selectedGrid;
-            DataGrid.GridControl.Focus();
-            var aNum = DataGrid.FocusedRowHandle;
+            selectedGrid.GridControl.Focus();
+            var aNum = selectedGrid.FocusedRowHandle;
             //--------------------------------------------------------------
             if (selectedType == "Label")
             {
-                var vCellValue = DataGrid.GetRowCellValue(aNum, "SRcNumber");
+                var vCellValue = selectedGrid.GetRowCellValue(aNum, "SRcNumber");
                 var mysState = vCellValue.ToString();
                 if (!String.IsNullOrEmpty(mysState))
                 {
@@ -1244,7 +1232,7 @@ namespace CreateLINKProApplication
             //--------------------------------------------------------------
             if (selectedType == "Book")
             {
-                var vCellValue = DataGrid.GetRowCellValue(aNum, "RcNumber");
+                var vCellValue = selectedGrid.GetRowCellValue(aNum, "RcNumber");
                 var mysState = vCellValue.ToString();
                 if (!String.IsNullOrEmpty(mysState))
                 {
@@ -1316,11 +1304,8 @@ namespace CreateLINKProApplication
             }
             foreach (TitleFile temp in l_TempLocation)
             {
-                var sFile = temp.FileLocation;
-
-                if (File.Exists(sFile))
+                if (File.Exists(temp.FileLocation))
                 {
-                    temp.FileLocation = sFile;
                     l_PenFiles.Add(temp);
                 }
 
@@ -1334,9 +1319,7 @@ namespace CreateLINKProApplication
                 {
                     if (pen.RcNumber.ToString() == l.SRcNumber)
                     {
-                        var index = l_ap4Files.IndexOf(l);
-
-                        l_ap4Files[index].SLabelLocation = pen.FileLocation;
+                        l.SLabelLocation = pen.FileLocation;
 
                     }
 
@@ -1352,9 +1335,7 @@ namespace CreateLINKProApplication
                 {
                     if (pen.RcNumber == l.RcNumber)
                     {
-                        var index = _BookFiles.IndexOf(l);
-
-                        _BookFiles[index].SLocation = pen.FileLocation;
+                        l.SLocation = pen.FileLocation;
 
                     }
                 }
@@ -1420,10 +1401,7 @@ namespace CreateLINKProApplication
 
         private String sSingleFile(int IndexNumber)
         {
-            var sMAT = FindStartArrow();
-            var s_Filename = _hlpr.sLocationFile(IndexNumber, sMAT);
-
-            return s_Filename;
+            return _hlpr.sLocationFile(IndexNumber, FindStartArrow());
         }
 
 

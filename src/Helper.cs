@@ -33,7 +33,6 @@ namespace CreateLINKProApplication
             int i_StartNumber = sTitle.IStartNumber;
             int End = sTitle.ILastNumber;
             String s_StartingWord = sTitle.SStartingWord;
-            int i_NumofFiles = sTitle.INumberofFiles;
             int i_LabelisActually = sTitle.IStartLabelNumber;
 
             int Count = i_StartNumber;
@@ -60,10 +59,8 @@ namespace CreateLINKProApplication
 
             Int32 i_StartNumber = sTitle.IStartNumber;
             Int32 i_LabelNumber = sTitle.ILastNumber;
-            String s_PageLabel = sTitle.PageLabel1;
             Int32 i_LabelsEachPage = sTitle.ILabelobEachPage;
             int i_LabelisActually = sTitle.IStartLabelNumber;
-            int total = 0;
             #endregion
 
             #region CalendarPage Exception
@@ -80,18 +77,15 @@ namespace CreateLINKProApplication
                 {
                     for (int i = 1; i <= i_LabelsEachPage; i++)
                     {
-                        String sLabel = i_LabelisActually.ToString();
                         String sLabel2 = "Day " + i;
                         // GetMonthName accepts only 1 to 13, so IStartLabelNumber plus the page
                         // count must stay in that range or ArgumentOutOfRangeException is thrown.
                         String sLabel3 = MonthName(i_LabelisActually);
                         cBookAp4Files tBookStructure = new cBookAp4Files("", "", "", sLabel3, "", sLabel2, Count++, sTitle.STitlesName, i_LabelisActually, "");
                         BookStructureList.Add(tBookStructure);
-                        total = total + 1;
                     }
                   
                     i_LabelisActually = i_LabelisActually + 1;
-                    total = total + 1;
                 }
             }
             #endregion
@@ -105,7 +99,6 @@ namespace CreateLINKProApplication
                     for (int i = 1; i <= i_LabelsEachPage; i++)
 
                     {
-                        String sLabel = i_LabelisActually.ToString();
                         String sLabel2 = "Day " + i;
                         // Labels beyond 4 on a page keep the "Day n" text.
                         switch (i)
@@ -125,10 +118,8 @@ namespace CreateLINKProApplication
                         }
                         cBookAp4Files tBookStructure = new cBookAp4Files("", "", "", "Welcome Poster", "", sLabel2, Count++, sTitle.STitlesName, i_LabelisActually, "");
                         BookStructureList.Add(tBookStructure);
-                        total = total + 1;
                     }
                     i_LabelisActually = i_LabelisActually + 1;
-                    total = total + 1;
                 }
             }
             #endregion
@@ -144,7 +135,6 @@ namespace CreateLINKProApplication
 
                     for (int i = 1; i <= i_LabelsEachPage; i++)
                     {
-                        String sLabel = i_LabelisActually.ToString();
                         String sLabel2 = "";
                         // Labels beyond 6 on a page get an empty second label.
                         switch (i)
@@ -170,11 +160,9 @@ namespace CreateLINKProApplication
                         }
                         cBookAp4Files tBookStructure = new cBookAp4Files("", "", "", sRow, "", sLabel2, Count++, sTitle.STitlesName, i_LabelisActually, "");
                         BookStructureList.Add(tBookStructure);
-                        total = total + 1;
                     }
 
                     i_LabelisActually = i_LabelisActually + 1;
-                    total = total + 1;
                 }
             }
             #endregion
@@ -190,11 +178,9 @@ namespace CreateLINKProApplication
                         String sLabel2 = sTitle.SStartingWord + " " + i;
                         cBookAp4Files tBookStructure = new cBookAp4Files("", "", "", sLabel, "", sLabel2, Count++, sTitle.STitlesName, i_LabelisActually, "");
                         BookStructureList.Add(tBookStructure);
-                        total = total + 1;
                     }
 
                     i_LabelisActually = i_LabelisActually + 1;
-                    total = total + 1;
                 }
             }
 
@@ -220,11 +206,9 @@ namespace CreateLINKProApplication
 
                         cBookAp4Files tBookStructure = new cBookAp4Files("", "", "", sLabel, "", sLabel2, Count++, sTitle.STitlesName, i_LabelisActually, "");
                         BookStructureList.Add(tBookStructure);
-                        total = total + 1;
                     }
                   
                     i_LabelisActually = i_LabelisActually + 1;
-                    total = total + 1;
                 }
             }
 
@@ -243,9 +227,7 @@ namespace CreateLINKProApplication
         {
             String toLocate = "REC" + IndexNum + ".wav";
 
-            int NumberinQuestion = IndexNum;
-
-            int i__A = upperDivisible(NumberinQuestion, 16);
+            int i__A = upperDivisible(IndexNum, 16);
             int i__B = upperDivisible(i__A, 256);
             int i__C = upperDivisible(i__B, 4096);
 
@@ -265,8 +247,6 @@ namespace CreateLINKProApplication
         /// </summary>
         public XmlDocument GetEntityXml(Object parameters)
         {
-            Type p_BaseType = parameters.GetType();
-            String s_Name = p_BaseType.ToString();
             XmlDocument newXmlDoc = new XmlDocument();
             XPathNavigator p_Nav = newXmlDoc.CreateNavigator();
 
@@ -318,9 +298,8 @@ namespace CreateLINKProApplication
                 else { sRecordName = i.ToString(); }
 
                 String RecordUsed = "REC" + recName.ToString() + ".wav";
-                Int32 NumberinQuestion = recName;
 
-                int i__A = upperDivisible(NumberinQuestion, 16);
+                int i__A = upperDivisible(recName, 16);
                 int i__B = upperDivisible(i__A, 256);
                 int i__C = upperDivisible(i__B, 4096);
 
