@@ -1188,7 +1188,7 @@ namespace CreateLINKProApplication
         bool b_PenConnected;
         int _nConnectedPens;
         string s_selectedDrive;
-        List<Tip> dHelp = new List<Tip>();
+        List<Tip> l_HelpTips = new List<Tip>();
         private cStartArrows classArrow;
         private cStartArrows controlMAT1;
         private cStartArrows controlMAT2;
@@ -1212,7 +1212,7 @@ namespace CreateLINKProApplication
 
         private GridView selectedGrid;
         private int iHelpCount;
-        private CustomTip c = new CustomTip();
+        private CustomTip cHelpTip = new CustomTip();
         private SplashScreenManager splashScreenManager2;
         private PanelControl panelControl1;
         private PanelControl pnl_SoundSpots;

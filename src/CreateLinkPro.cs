@@ -53,8 +53,8 @@ namespace CreateLINKProApplication
             d_PenFinder.Add("RecorderPEN Generation 3 (dark blue)", @"USB\\VID_03EB&PID_2036\\[0-9].*");
             d_PenFinder.Add("RecorderPEN Generation 3 (Black Top)", @"USB\\VID_03EB&PID_2036\\&REV_[0-9].*");
 
-            dHelp.Add(new Tip(tb_ProjectName, "Step 1", "Enter blahBlah", 1));
-            dHelp.Add(new Tip(dd_ChooseProduct, "Step 2", "BLahahdasjhskfj", 2));
+            l_HelpTips.Add(new Tip(tb_ProjectName, "Step 1", "Enter blahBlah", 1));
+            l_HelpTips.Add(new Tip(dd_ChooseProduct, "Step 2", "BLahahdasjhskfj", 2));
 
             // Shows the executing assembly's version in the status bar.
             toolStripStatusLabel1.Caption = string.Format("Version v {0}", System.Reflection.Assembly.GetExecutingAssembly().GetName().Version);
@@ -119,8 +119,8 @@ namespace CreateLINKProApplication
                     if (KVP.Key == "PenPAL" || KVP.Key=="PenPAL ")
                     {
                         lb_PenStatus.Caption = "PenPAL Connected";
-                        var _penpal = new USBMassSorageDevice("", sDeviceID);
-                        s_selectedDrive = Path.GetFullPath(_penpal.DriveLetter + ":\\");
+                        var _pen = new USBMassSorageDevice("", sDeviceID);
+                        s_selectedDrive = Path.GetFullPath(_pen.DriveLetter + ":\\");
                         b_PenConnected = true;
                         pb_PenImage.Image = Properties.Resources.pen_green;
                         _nConnectedPens++;
@@ -128,8 +128,8 @@ namespace CreateLINKProApplication
                     if (KVP.Key == "PENfriend")
                     {
                         lb_PenStatus.Caption = "PENfriend Connected";
-                        var _penpal = new USBMassSorageDevice("", sDeviceID);
-                        s_selectedDrive = Path.GetFullPath(_penpal.DriveLetter + ":\\");
+                        var _pen = new USBMassSorageDevice("", sDeviceID);
+                        s_selectedDrive = Path.GetFullPath(_pen.DriveLetter + ":\\");
                         b_PenConnected = true;
                         pb_PenImage.Image = Properties.Resources.pen_green;
                         _nConnectedPens++;
@@ -138,8 +138,8 @@ namespace CreateLINKProApplication
                     if (KVP.Key == "RecorderPEN" || KVP.Key == "RecorderPEN Generation 1" || KVP.Key == "RecorderPEN Generation 2" || KVP.Key == "RecorderPEN Generation 3 (dark blue)" || KVP.Key == "RecorderPEN Generation 3 (Black Top)")
                     {
                         lb_PenStatus.Caption = "RecorderPEN Connected";
-                        var _penpal = new USBMassSorageDevice("", sDeviceID);
-                        s_selectedDrive = Path.GetFullPath(_penpal.DriveLetter + ":\\");
+                        var _pen = new USBMassSorageDevice("", sDeviceID);
+                        s_selectedDrive = Path.GetFullPath(_pen.DriveLetter + ":\\");
                         b_PenConnected = true;
                         pb_PenImage.Image = Properties.Resources.pen_green;
                         _nConnectedPens++;
@@ -338,13 +338,13 @@ namespace CreateLINKProApplication
         /// Copies the intro over voice\Open.mp3, replacing any earlier one. Any exception just
         /// returns false.
         /// </summary>
-        bool CopyFile(String toString)
+        bool CopyFile(String sSourceFile)
         {
             bool bIsCopied = false;
             try
             {
                 String sFile = sApplicationFolder + "\\voice\\Open.mp3";
-                File.Copy(toString, sFile, true);
+                File.Copy(sSourceFile, sFile, true);
                 bIsCopied = true;
             }
             catch (Exception)
@@ -367,8 +367,8 @@ namespace CreateLINKProApplication
             // AbsoluteIndex 2 is colSLabelLocation, the third column in gridView1.Columns.
             // Reordering that AddRange changes which column opens the dialog. The column is not
             // editable, so this dialog is the only way to set it.
-            var tmp = ((GridView)dg_TitleAp4List.MainView).FocusedColumn.AbsoluteIndex;
-            if (tmp == 2)
+            var iColumn = ((GridView)dg_TitleAp4List.MainView).FocusedColumn.AbsoluteIndex;
+            if (iColumn == 2)
             {
                 var dialog = new OpenFileDialog { Filter = @"Media Files(*.mp3)|*.mp3", Title = @"Select a File" };
                 if (dialog.ShowDialog() == DialogResult.Cancel)
@@ -402,16 +402,16 @@ namespace CreateLINKProApplication
                 {
                     if (Path.GetExtension(sIntroMusic) == ".wav")
                     {
-                        var s_sourceFolder = sApplicationFolder + "/Temp/";
+                        var s_TempFolder = sApplicationFolder + "/Temp/";
 
-                        if (!Directory.Exists(s_sourceFolder))
+                        if (!Directory.Exists(s_TempFolder))
                         {
-                            Directory.CreateDirectory(s_sourceFolder);
+                            Directory.CreateDirectory(s_TempFolder);
                         }
 
                         // Produces a name such as "<rc>WAV-yyyy-MM-dd_hh-mm-ss-tt.mp3" in Temp.
                         // CopyFile then places it as the intro.
-                        var SMp3Location = s_sourceFolder + rcNumber + SpecialFileName;
+                        var SMp3Location = s_TempFolder + rcNumber + SpecialFileName;
                         _hlpr.SoxConverter(sIntroMusic, SMp3Location);
                         CopyFile(SMp3Location);
 
@@ -507,12 +507,12 @@ namespace CreateLINKProApplication
         /// </summary>
         private bool WriteToCSV(BindingList<cTitleAp4File> cProject)
         {
-            String sSplPathLocation = sApplicationFolder + "/Temp/";
-            if (!Directory.Exists(sSplPathLocation))
+            String sTempFolder = sApplicationFolder + "/Temp/";
+            if (!Directory.Exists(sTempFolder))
             {
-                Directory.CreateDirectory(sSplPathLocation);
+                Directory.CreateDirectory(sTempFolder);
             }
-            var bIsTakingPlaymat = false;
+            var bHasRows = false;
             sCSVFile = sApplicationFolder + "\\AudioCSV.csv";
             using (var csv = new StreamWriter(sCSVFile))
             {
@@ -531,18 +531,18 @@ namespace CreateLINKProApplication
                         if (ext == ".wav")
                         {
                             var s_WavLocation = c.SLabelLocation;
-                            var s_Destination = sSplPathLocation + "//" + c.SRcNumber + SpecialFileName;
+                            var s_Destination = sTempFolder + "//" + c.SRcNumber + SpecialFileName;
                             _hlpr.SoxConverter(s_WavLocation, s_Destination);
                             csv.WriteLine("1," + c.SRcNumber + "," + s_Destination);
                         }
                     }
 
-                    bIsTakingPlaymat = true;
+                    bHasRows = true;
                 }
 
             }
 
-            return bIsTakingPlaymat;
+            return bHasRows;
         }
         /// <summary>
         /// The timestamp goes down to the second, on a 12-hour clock with AM/PM. Callers prefix it
@@ -558,12 +558,12 @@ namespace CreateLINKProApplication
         /// </summary>
         private bool WriteToCSV(BindingList<cBookAp4Files> titleFile)
         {
-            String sSplPathLocation = sApplicationFolder + "/Temp/";
-            if (!Directory.Exists(sSplPathLocation))
+            String sTempFolder = sApplicationFolder + "/Temp/";
+            if (!Directory.Exists(sTempFolder))
             {
-                Directory.CreateDirectory(sSplPathLocation);
+                Directory.CreateDirectory(sTempFolder);
             }
-            var bIsTakingPlaymat = false;
+            var bHasRows = false;
             sCSVFile = sApplicationFolder + "\\AudioCSV.csv";
             using (var csv = new StreamWriter(sCSVFile))
             {
@@ -582,18 +582,18 @@ namespace CreateLINKProApplication
                         if (ext == ".wav")
                         {
                             var s_WavLocation = c.SLocation;
-                            var s_Destination = sSplPathLocation + "//" + c.RcNumber + SpecialFileName;
+                            var s_Destination = sTempFolder + "//" + c.RcNumber + SpecialFileName;
                             _hlpr.SoxConverter(s_WavLocation, s_Destination);
                             csv.WriteLine("1," + c.RcNumber + "," + s_Destination);
                         }
                     }
 
-                    bIsTakingPlaymat = true;
+                    bHasRows = true;
                 }
 
             }
 
-            return bIsTakingPlaymat;
+            return bHasRows;
         }
 
         /// <summary>
@@ -720,8 +720,8 @@ namespace CreateLINKProApplication
         {
             // Index 2 is colSLocation in gridView2.Columns, the only column that opens the file
             // dialog.
-            var tmp = ((GridView)dg_BookTitles.MainView).FocusedColumn.AbsoluteIndex;
-            if (tmp == 2)
+            var iColumn = ((GridView)dg_BookTitles.MainView).FocusedColumn.AbsoluteIndex;
+            if (iColumn == 2)
             {
                 var dialog = new OpenFileDialog { Filter = @"Media Files(*.mp3)|*.mp3", Title = @"Select a File" };
                 if (dialog.ShowDialog() == DialogResult.Cancel)
@@ -946,29 +946,29 @@ namespace CreateLINKProApplication
 
                         if (fileType=="Label")
                         {
-                            var bookData = (List<cTitleAp4File>)sr.Deserialize(xmlReader);
+                            var labelData = (List<cTitleAp4File>)sr.Deserialize(xmlReader);
                             tr.Close();
 
                             Size = new System.Drawing.Size(887, 610);
 
                             // ClassToForm reads element [0], so the deserialized list must not be
                             // empty.
-                            ClassToForm(bookData);
+                            ClassToForm(labelData);
                             pnl_SoundSpots.BringToFront();
                             // The order matters here. ClassToForm leaves the title name in
                             // sPublication, CreateStructure rebuilds empty rows from it, and only
                             // then are the saved locations copied back onto the fresh rows.
                             CreateStructure(sPublication);
 
-                            foreach (cTitleAp4File sC in bookData)
+                            foreach (cTitleAp4File saved in labelData)
                             {
-                                foreach (cTitleAp4File book in l_ap4Files)
+                                foreach (cTitleAp4File label in l_ap4Files)
                                 {
                                     // Rows are matched by label name, so every row that shares a
                                     // name gets the same saved location.
-                                    if (book.SLabelName == sC.SLabelName)
+                                    if (label.SLabelName == saved.SLabelName)
                                     {
-                                        book.SLabelLocation = sC.SLabelLocation;
+                                        label.SLabelLocation = saved.SLabelLocation;
                                     }
                                 }
                             }
@@ -983,14 +983,14 @@ namespace CreateLINKProApplication
                             ClassToForm(bookData);
                             pnl_SoundSpots.BringToFront();
                             CreateStructure(sPublication);
-                            foreach (cBookAp4Files sC in bookData)
+                            foreach (cBookAp4Files saved in bookData)
                             {
                                 foreach (cBookAp4Files book in _BookFiles)
                                 {
                                     // Book rows are matched by RC number instead of label name.
-                                    if (book.RcNumber == sC.RcNumber)
+                                    if (book.RcNumber == saved.RcNumber)
                                     {
-                                        book.SLocation = sC.SLocation;
+                                        book.SLocation = saved.SLocation;
                                     }
                                 }
                             }
@@ -1034,12 +1034,12 @@ namespace CreateLINKProApplication
         /// Restores the form from a saved label project. Project-wide values are read from the
         /// first row only, because CollectFiles stamps them onto every saved row.
         /// </summary>
-        public void ClassToForm(List<cTitleAp4File> sCollectedFiles)
+        public void ClassToForm(List<cTitleAp4File> l_CollectedFiles)
         {
-            sProjectName = sCollectedFiles[0].SProjectName;
-            sStartArrow = sCollectedFiles[0].SStartArrow;
-            sIntroMusic = sCollectedFiles[0].SIntroMusic;
-            sPublication = sCollectedFiles[0].Publication1;
+            sProjectName = l_CollectedFiles[0].SProjectName;
+            sStartArrow = l_CollectedFiles[0].SStartArrow;
+            sIntroMusic = l_CollectedFiles[0].SIntroMusic;
+            sPublication = l_CollectedFiles[0].Publication1;
             if (sPublication == "My Talking PhotoBook" || sPublication == "Three Billy Goats" || sPublication == "Giant Turnip" || sPublication == "Buskers of Berman" || sPublication == "Little Red Hen" || sPublication == "Goldilocks and the three bears" || sPublication == "Talking Class Poster" || sPublication == "Calender" || sPublication == "Poster Pack")
             {
                 tb_BookNumber.Visible = true;
@@ -1069,12 +1069,12 @@ namespace CreateLINKProApplication
         /// Book counterpart of the label ClassToForm. The start arrow is read from SStratArrow and
         /// goes back into the number box.
         /// </summary>
-        public void ClassToForm(List<cBookAp4Files> sCollectedFiles)
+        public void ClassToForm(List<cBookAp4Files> l_CollectedFiles)
         {
-            sProjectName = sCollectedFiles[0].SProjectName;
-            sStartArrow = sCollectedFiles[0].SStratArrow;
-            sIntroMusic = sCollectedFiles[0].SIntroMusic;
-            sPublication = sCollectedFiles[0].Publication1;
+            sProjectName = l_CollectedFiles[0].SProjectName;
+            sStartArrow = l_CollectedFiles[0].SStratArrow;
+            sIntroMusic = l_CollectedFiles[0].SIntroMusic;
+            sPublication = l_CollectedFiles[0].Publication1;
             if (sPublication == "My Talking PhotoBook" || sPublication == "Three Billy Goats" || sPublication == "Giant Turnip" || sPublication == "Buskers of Berman" || sPublication == "Little Red Hen" || sPublication == "Goldilocks and the three bears" || sPublication == "Calendar" || sPublication == "Talking Class Poster" || sPublication == "Welcome Poster" || sPublication == "Poster Pack")
             {
                 tb_BookNumber.Visible = true;
@@ -1163,23 +1163,23 @@ namespace CreateLINKProApplication
             {
 
                 selectedGrid.GridControl.Focus();
-                var aNum = selectedGrid.FocusedRowHandle;
+                var iRowHandle = selectedGrid.FocusedRowHandle;
                 object vCellValue = null;
                 if (selectedGrid.Name == "gridView1")
                 {
-                    vCellValue = selectedGrid.GetRowCellValue(aNum, "SLabelLocation");
+                    vCellValue = selectedGrid.GetRowCellValue(iRowHandle, "SLabelLocation");
                 }
                 if (selectedGrid.Name == "gridView2")
                 {
-                    vCellValue = selectedGrid.GetRowCellValue(aNum, "SLocation");
+                    vCellValue = selectedGrid.GetRowCellValue(iRowHandle, "SLocation");
                 }
 
                 if (vCellValue != null)
                 {
-                    var mysState = vCellValue.ToString();
-                    if (!String.IsNullOrEmpty(mysState))
+                    var sLocation = vCellValue.ToString();
+                    if (!String.IsNullOrEmpty(sLocation))
                     {
-                        axWindowsMediaPlayer1.URL = mysState;
+                        axWindowsMediaPlayer1.URL = sLocation;
                         bt_PlayPause.BackgroundImage = Properties.Resources.pause_button;
                     }
                 }
@@ -1208,13 +1208,13 @@ namespace CreateLINKProApplication
         private void bt_Remove_Click(object sender, EventArgs e)
         {
             selectedGrid.GridControl.Focus();
-            var aNum = selectedGrid.FocusedRowHandle;
+            var iRowHandle = selectedGrid.FocusedRowHandle;
             //--------------------------------------------------------------
             if (selectedType == "Label")
             {
-                var vCellValue = selectedGrid.GetRowCellValue(aNum, "SRcNumber");
-                var mysState = vCellValue.ToString();
-                if (!String.IsNullOrEmpty(mysState))
+                var vCellValue = selectedGrid.GetRowCellValue(iRowHandle, "SRcNumber");
+                var sRcNumber = vCellValue.ToString();
+                if (!String.IsNullOrEmpty(sRcNumber))
                 {
 
                     foreach (var c in l_ap4Files)
@@ -1232,15 +1232,15 @@ namespace CreateLINKProApplication
             //--------------------------------------------------------------
             if (selectedType == "Book")
             {
-                var vCellValue = selectedGrid.GetRowCellValue(aNum, "RcNumber");
-                var mysState = vCellValue.ToString();
-                if (!String.IsNullOrEmpty(mysState))
+                var vCellValue = selectedGrid.GetRowCellValue(iRowHandle, "RcNumber");
+                var sRcNumber = vCellValue.ToString();
+                if (!String.IsNullOrEmpty(sRcNumber))
                 {
 
                     foreach (var c in _BookFiles)
                     {
                         // Book rows are compared as strings.
-                        if (c.RcNumber.ToString() == mysState)
+                        if (c.RcNumber.ToString() == sRcNumber)
                         {
                             c.SLocation = "";
                         }
@@ -1290,16 +1290,16 @@ namespace CreateLINKProApplication
             {
                 if (c.SPublicationType == "Label" && c.STitlesName == dd_ChooseProduct.Text)
                 {
-                    // sMAT is null when the pen holds no "1_*.ap4" file.
-                    var sMAT = FindStartArrow();
+                    // sRecFolder is null when the pen holds no "1_*.ap4" file.
+                    var sRecFolder = FindStartArrow();
 
-                    l_TempLocation = _hlpr.LabelNumbers(c.IStartLabelNumber, c.INumberofFiles, c.IStartNumber, "Label", sMAT);
+                    l_TempLocation = _hlpr.LabelNumbers(c.IStartLabelNumber, c.INumberofFiles, c.IStartNumber, "Label", sRecFolder);
                 }
                 if (c.SPublicationType == "Book" && c.STitlesName == dd_ChooseProduct.Text)
                 {
-                    var sMAT = FindStartArrow();
+                    var sRecFolder = FindStartArrow();
 
-                    l_TempLocation = _hlpr.LabelNumbers(c.IStartLabelNumber, c.INumberofFiles, c.IStartNumber, "Label", sMAT);
+                    l_TempLocation = _hlpr.LabelNumbers(c.IStartLabelNumber, c.INumberofFiles, c.IStartNumber, "Label", sRecFolder);
                 }
             }
             foreach (TitleFile temp in l_TempLocation)
@@ -1424,27 +1424,27 @@ namespace CreateLINKProApplication
         /// </summary>
         public void StartHelp()
         {
-            c = new CustomTip();
+            cHelpTip = new CustomTip();
             iHelpCount = 0;
 
-            var Local1 = dHelp[iHelpCount].Control.Location;
-            var Local2 = dHelp[iHelpCount].Control.Size;
+            var controlLocation = l_HelpTips[iHelpCount].Control.Location;
+            var controlSize = l_HelpTips[iHelpCount].Control.Size;
 
 
-            c.Location = new System.Drawing.Point(Local1.X, Local1.Y + Local2.Height);
-            c.Action += ShowNext;
+            cHelpTip.Location = new System.Drawing.Point(controlLocation.X, controlLocation.Y + controlSize.Height);
+            cHelpTip.Action += ShowNext;
 
-            c.SetMessage(dHelp[iHelpCount].SHeading, dHelp[iHelpCount].SMessage);
+            cHelpTip.SetMessage(l_HelpTips[iHelpCount].SHeading, l_HelpTips[iHelpCount].SMessage);
 
-            panelControl1.Controls.Add(c);
-            c.BringToFront();
+            panelControl1.Controls.Add(cHelpTip);
+            cHelpTip.BringToFront();
             this.panelControl1.ContentImage = null;
 
         }
 
         public void StopHelp()
         {
-            c.Dispose();
+            cHelpTip.Dispose();
             iHelpCount = 0;
 
         }
@@ -1454,32 +1454,32 @@ namespace CreateLINKProApplication
         public void ShowNext(object s, EventArgs e)
         {
             String keyName = (String)s;
-            if (keyName == "Next" && iHelpCount < dHelp.Count - 1)
+            if (keyName == "Next" && iHelpCount < l_HelpTips.Count - 1)
             {
                 iHelpCount++;
 
-                var Local1 = dHelp[iHelpCount].Control.Location;
-                var Local2 = dHelp[iHelpCount].Control.Size;
+                var controlLocation = l_HelpTips[iHelpCount].Control.Location;
+                var controlSize = l_HelpTips[iHelpCount].Control.Size;
 
 
-                c.Location = new System.Drawing.Point(Local1.X, Local1.Y + Local2.Height);
-                c.SetMessage(dHelp[iHelpCount].SHeading, dHelp[iHelpCount].SMessage);
-                panelControl1.Controls.Add(c);
-                c.BringToFront();
+                cHelpTip.Location = new System.Drawing.Point(controlLocation.X, controlLocation.Y + controlSize.Height);
+                cHelpTip.SetMessage(l_HelpTips[iHelpCount].SHeading, l_HelpTips[iHelpCount].SMessage);
+                panelControl1.Controls.Add(cHelpTip);
+                cHelpTip.BringToFront();
             }
             if (keyName == "Previous" && iHelpCount > 0)
             {
 
                 iHelpCount--;
 
-                var Local1 = dHelp[iHelpCount].Control.Location;
-                var Local2 = dHelp[iHelpCount].Control.Size;
+                var controlLocation = l_HelpTips[iHelpCount].Control.Location;
+                var controlSize = l_HelpTips[iHelpCount].Control.Size;
 
 
-                c.Location = new System.Drawing.Point(Local1.X, Local1.Y + Local2.Height);
-                c.SetMessage(dHelp[iHelpCount].SHeading, dHelp[iHelpCount].SMessage);
-                panelControl1.Controls.Add(c);
-                c.BringToFront();
+                cHelpTip.Location = new System.Drawing.Point(controlLocation.X, controlLocation.Y + controlSize.Height);
+                cHelpTip.SetMessage(l_HelpTips[iHelpCount].SHeading, l_HelpTips[iHelpCount].SMessage);
+                panelControl1.Controls.Add(cHelpTip);
+                cHelpTip.BringToFront();
             }
         }
     }

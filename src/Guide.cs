@@ -74,7 +74,7 @@ namespace CreateLINKProApplication
                     lb_StepNumber.Text = "Step " + i.ToString() + " :";
                     lb_StepTitle.Text = tuitorial.SProjectLabel;
                     richTextBox1.Rtf = tuitorial.SText;
-                    image_StepImage.Image = tuitorial.SImageLocation;
+                    image_StepImage.Image = tuitorial.StepImage;
                     // Both arrows are shown again first, so leaving an end step brings back the
                     // arrow hidden there.
                     pb_Previous.Visible = true;

@@ -26,21 +26,21 @@ namespace CreateLINKProApplication
         /// empty when the last number is below the start. Visible labels count up from
         /// IStartLabelNumber, independent of the file number.
         /// </summary>
-        public BindingList<cTitleAp4File> StructureMaker(cTitles sTitle)
+        public BindingList<cTitleAp4File> StructureMaker(cTitles cTitle)
         {
             BindingList<cTitleAp4File> PageStructureList = new BindingList<cTitleAp4File>();
 
-            int i_StartNumber = sTitle.IStartNumber;
-            int End = sTitle.ILastNumber;
-            String s_StartingWord = sTitle.SStartingWord;
-            int i_LabelisActually = sTitle.IStartLabelNumber;
+            int i_StartNumber = cTitle.IStartNumber;
+            int End = cTitle.ILastNumber;
+            String s_StartingWord = cTitle.SStartingWord;
+            int i_LabelisActually = cTitle.IStartLabelNumber;
 
             int Count = i_StartNumber;
 
             while(Count < End + 1)
             {
                 String label = s_StartingWord + " " + i_LabelisActually;
-                cTitleAp4File tStructure = new cTitleAp4File("", "", "", label , "", i_StartNumber.ToString(), sTitle.STitlesName);
+                cTitleAp4File tStructure = new cTitleAp4File("", "", "", label , "", i_StartNumber.ToString(), cTitle.STitlesName);
                 PageStructureList.Add(tStructure);
                 i_StartNumber  = i_StartNumber +1; 
                 Count++;
@@ -51,29 +51,29 @@ namespace CreateLINKProApplication
         }
 
         #region Book Structure
-        public BindingList<cBookAp4Files> BookStructure(cTitles sTitle)
+        public BindingList<cBookAp4Files> BookStructure(cTitles cTitle)
         {
 
             #region Instantiation and definement
             BindingList<cBookAp4Files> BookStructureList = new BindingList<cBookAp4Files>();
 
-            Int32 i_StartNumber = sTitle.IStartNumber;
-            Int32 i_LabelNumber = sTitle.ILastNumber;
-            Int32 i_LabelsEachPage = sTitle.ILabelobEachPage;
-            int i_LabelisActually = sTitle.IStartLabelNumber;
+            Int32 i_StartNumber = cTitle.IStartNumber;
+            Int32 i_LastNumber = cTitle.ILastNumber;
+            Int32 i_LabelsEachPage = cTitle.ILabelobEachPage;
+            int i_LabelisActually = cTitle.IStartLabelNumber;
             #endregion
 
             #region CalendarPage Exception
             // Title names are matched exactly and case-sensitively. Any name not listed here falls
             // through to the generic corner layout at the end.
-            if (sTitle.STitlesName == "Calendar")
+            if (cTitle.STitlesName == "Calendar")
             {
 
                 // Count is advanced once per label inside the inner loop, so the numbers run on
                 // without gaps from page to page. Example: start 1, last 10, 4 labels per page
                 // gives numbers 1-4, 5-8 and 9-12. The outer test only runs between pages, so the
                 // last page always gets all its labels.
-                for (Int32 Count = i_StartNumber; Count < i_LabelNumber; )
+                for (Int32 Count = i_StartNumber; Count < i_LastNumber; )
                 {
                     for (int i = 1; i <= i_LabelsEachPage; i++)
                     {
@@ -81,7 +81,7 @@ namespace CreateLINKProApplication
                         // GetMonthName accepts only 1 to 13, so IStartLabelNumber plus the page
                         // count must stay in that range or ArgumentOutOfRangeException is thrown.
                         String sLabel3 = MonthName(i_LabelisActually);
-                        cBookAp4Files tBookStructure = new cBookAp4Files("", "", "", sLabel3, "", sLabel2, Count++, sTitle.STitlesName, i_LabelisActually, "");
+                        cBookAp4Files tBookStructure = new cBookAp4Files("", "", "", sLabel3, "", sLabel2, Count++, cTitle.STitlesName, i_LabelisActually, "");
                         BookStructureList.Add(tBookStructure);
                     }
                   
@@ -91,10 +91,10 @@ namespace CreateLINKProApplication
             #endregion
 
             #region PosterPage Exception
-            if (sTitle.STitlesName == "Welcome Poster")
+            if (cTitle.STitlesName == "Welcome Poster")
             {
 
-                for (Int32 Count = i_StartNumber; Count < i_LabelNumber; )
+                for (Int32 Count = i_StartNumber; Count < i_LastNumber; )
                 {
                     for (int i = 1; i <= i_LabelsEachPage; i++)
 
@@ -116,7 +116,7 @@ namespace CreateLINKProApplication
                                 sLabel2 = "Bottom Left";
                                 break;
                         }
-                        cBookAp4Files tBookStructure = new cBookAp4Files("", "", "", "Welcome Poster", "", sLabel2, Count++, sTitle.STitlesName, i_LabelisActually, "");
+                        cBookAp4Files tBookStructure = new cBookAp4Files("", "", "", "Welcome Poster", "", sLabel2, Count++, cTitle.STitlesName, i_LabelisActually, "");
                         BookStructureList.Add(tBookStructure);
                     }
                     i_LabelisActually = i_LabelisActually + 1;
@@ -125,10 +125,10 @@ namespace CreateLINKProApplication
             #endregion
 
             #region TalkingCalendarPage Exception
-            if (sTitle.STitlesName == "Talking Class Poster")
+            if (cTitle.STitlesName == "Talking Class Poster")
             {
                 Int32 iRow = 0;
-                for (Int32 Count = i_StartNumber; Count < i_LabelNumber; )
+                for (Int32 Count = i_StartNumber; Count < i_LastNumber; )
                 {
                     iRow = iRow + 1;
                     String sRow = "Row " + iRow;
@@ -158,7 +158,7 @@ namespace CreateLINKProApplication
                                 sLabel2 = "Image 6";
                                 break;
                         }
-                        cBookAp4Files tBookStructure = new cBookAp4Files("", "", "", sRow, "", sLabel2, Count++, sTitle.STitlesName, i_LabelisActually, "");
+                        cBookAp4Files tBookStructure = new cBookAp4Files("", "", "", sRow, "", sLabel2, Count++, cTitle.STitlesName, i_LabelisActually, "");
                         BookStructureList.Add(tBookStructure);
                     }
 
@@ -167,16 +167,16 @@ namespace CreateLINKProApplication
             }
             #endregion
 
-            if (sTitle.STitlesName == "Poster Pack")
+            if (cTitle.STitlesName == "Poster Pack")
             {
 
-                for (Int32 Count = i_StartNumber; Count < i_LabelNumber; )
+                for (Int32 Count = i_StartNumber; Count < i_LastNumber; )
                 {
                     for (int i = 1; i <= i_LabelsEachPage; i++)
                     {
                         String sLabel = i_LabelisActually.ToString();
-                        String sLabel2 = sTitle.SStartingWord + " " + i;
-                        cBookAp4Files tBookStructure = new cBookAp4Files("", "", "", sLabel, "", sLabel2, Count++, sTitle.STitlesName, i_LabelisActually, "");
+                        String sLabel2 = cTitle.SStartingWord + " " + i;
+                        cBookAp4Files tBookStructure = new cBookAp4Files("", "", "", sLabel, "", sLabel2, Count++, cTitle.STitlesName, i_LabelisActually, "");
                         BookStructureList.Add(tBookStructure);
                     }
 
@@ -184,10 +184,10 @@ namespace CreateLINKProApplication
                 }
             }
 
-            if (sTitle.STitlesName != "Welcome Poster" && sTitle.STitlesName != "Calendar" && sTitle.STitlesName != "Talking Class Poster" && sTitle.STitlesName != "Poster Pack")
+            if (cTitle.STitlesName != "Welcome Poster" && cTitle.STitlesName != "Calendar" && cTitle.STitlesName != "Talking Class Poster" && cTitle.STitlesName != "Poster Pack")
             {
 
-                for (Int32 Count = i_StartNumber; Count < i_LabelNumber; )
+                for (Int32 Count = i_StartNumber; Count < i_LastNumber; )
                 {
                         for (int i = 1; i <= i_LabelsEachPage; i++)
                     {
@@ -204,7 +204,7 @@ namespace CreateLINKProApplication
                             sLabel2 = "Bottom Corner";
                         }
 
-                        cBookAp4Files tBookStructure = new cBookAp4Files("", "", "", sLabel, "", sLabel2, Count++, sTitle.STitlesName, i_LabelisActually, "");
+                        cBookAp4Files tBookStructure = new cBookAp4Files("", "", "", sLabel, "", sLabel2, Count++, cTitle.STitlesName, i_LabelisActually, "");
                         BookStructureList.Add(tBookStructure);
                     }
                   
@@ -227,13 +227,13 @@ namespace CreateLINKProApplication
         {
             String toLocate = "REC" + IndexNum + ".wav";
 
-            int i__A = upperDivisible(IndexNum, 16);
-            int i__B = upperDivisible(i__A, 256);
-            int i__C = upperDivisible(i__B, 4096);
+            int i_InnerFolder = upperDivisible(IndexNum, 16);
+            int i_MiddleFolder = upperDivisible(i_InnerFolder, 256);
+            int i_OuterFolder = upperDivisible(i_MiddleFolder, 4096);
 
-            string sFileLocation = sRecFolder + @"\Rec" + i__C
-                + @"\Rec" + i__B
-                + @"\Rec" + i__A
+            string sFileLocation = sRecFolder + @"\Rec" + i_OuterFolder
+                + @"\Rec" + i_MiddleFolder
+                + @"\Rec" + i_InnerFolder
                 + @"\" + toLocate;
 
             return sFileLocation;
@@ -299,13 +299,13 @@ namespace CreateLINKProApplication
 
                 String RecordUsed = "REC" + recName.ToString() + ".wav";
 
-                int i__A = upperDivisible(recName, 16);
-                int i__B = upperDivisible(i__A, 256);
-                int i__C = upperDivisible(i__B, 4096);
+                int i_InnerFolder = upperDivisible(recName, 16);
+                int i_MiddleFolder = upperDivisible(i_InnerFolder, 256);
+                int i_OuterFolder = upperDivisible(i_MiddleFolder, 4096);
 
-                string sFileLocation = s_FolderName + @"\Rec" + i__C
-                    + @"\Rec" + i__B
-                    + @"\Rec" + i__A
+                string sFileLocation = s_FolderName + @"\Rec" + i_OuterFolder
+                    + @"\Rec" + i_MiddleFolder
+                    + @"\Rec" + i_InnerFolder
                     + @"\" + RecordUsed;
 
                 TitleFile tFileDefine = new TitleFile("", RecordUsed, sRecordName, sFileLocation, "", recName);

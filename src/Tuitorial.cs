@@ -7,21 +7,21 @@ using System.Drawing;
 namespace CreateLINKProApplication
 {
     /// <summary>
-    /// Internal by default, so only code in this assembly can use it. The image field holds a
-    /// Bitmap despite its name. It is stored by reference, and this class never disposes it.
+    /// Internal by default, so only code in this assembly can use it. The step image is stored by
+    /// reference, and this class never disposes it.
     /// </summary>
     class Tuitorial
     {
         private int i_Order;
         private string sProjectLabel;
-        private Bitmap sImageLocation;
+        private Bitmap stepImage;
         private string sText;
 
-        public Tuitorial(int iOrder, string sProjectLabel, Bitmap sImageLocation, string sText)
+        public Tuitorial(int iOrder, string sProjectLabel, Bitmap stepImage, string sText)
         {
             this.i_Order = iOrder;
             this.sProjectLabel = sProjectLabel;
-            this.sImageLocation = sImageLocation;
+            this.stepImage = stepImage;
             this.sText = sText;
         }
 
@@ -37,10 +37,10 @@ namespace CreateLINKProApplication
             set { sProjectLabel = value; }
         }
 
-        public Bitmap SImageLocation
+        public Bitmap StepImage
         {
-            get { return sImageLocation; }
-            set { sImageLocation = value; }
+            get { return stepImage; }
+            set { stepImage = value; }
         }
 
         public string SText

@@ -418,13 +418,13 @@ namespace CreateLINKProApplication
                 if ((dwLogicalDrives & 0x00000001) == 0x00000001)  // if bit 0 is set
                 {
                     // get drive path
-                    string churi = $"\\\\.\\{(char)i}:";
+                    string sDrivePath = $"\\\\.\\{(char)i}:";
 
                     // match to bus num
-                    string sIdFor = Win32.GetDeviceNumberId(churi);
+                    string sIdFor = Win32.GetDeviceNumberId(sDrivePath);
                     if (sIdFor != null)
                     {
-                        MLTrace.Log(string.Format("DOSDrivesByDeviceID: Identified '{0}' -> '{1}'", sIdFor, churi));
+                        MLTrace.Log(string.Format("DOSDrivesByDeviceID: Identified '{0}' -> '{1}'", sIdFor, sDrivePath));
 
                         if (ContainsKey(sIdFor))
                         {

@@ -42,7 +42,7 @@ namespace CreateLINKProApplication
         /// volume arrival raises DeviceInserted for that name and clears it. A USB device that
         /// mounts no volume never raises DeviceInserted.
         /// </summary>
-        private string m_sLastDeviceArrivedVolumePath = "";
+        private string m_sLastArrivedDeviceName = "";
 
         // Parses messages that the system sends to the window.
         // Looks for DEV_BROADCAST_DEVICEINTERFACE type messages.
@@ -72,14 +72,14 @@ namespace CreateLINKProApplication
                                     IntPtr pSubStr = new IntPtr(m.LParam.ToInt64() + strOffsetInBytes);
                                     devIntfA.dbcc_name = Marshal.PtrToStringAuto(pSubStr);
 
-                                    m_sLastDeviceArrivedVolumePath = devIntfA.dbcc_name;
+                                    m_sLastArrivedDeviceName = devIntfA.dbcc_name;
                                     break;
                                 case 2: // DBT_DEVTYP_VOLUME
                                     // A volume arrival with no pending interface name is ignored.
-                                    if (m_sLastDeviceArrivedVolumePath != "")
+                                    if (m_sLastArrivedDeviceName != "")
                                     {
-                                        ProcessDBT_DEVICEARRIVAL(m_sLastDeviceArrivedVolumePath);
-                                        m_sLastDeviceArrivedVolumePath = "";
+                                        ProcessDBT_DEVICEARRIVAL(m_sLastArrivedDeviceName);
+                                        m_sLastArrivedDeviceName = "";
                                     }
                                     break;
                             }

@@ -427,7 +427,7 @@ namespace CreateLINKProApplication.Tests
             {
                 var form = Ui.Start();
                 Get<CheckEdit>(form, "cb_ShowHelp").Checked = true;
-                var tip = Get<CustomTip>(form, "c");
+                var tip = Get<CustomTip>(form, "cHelpTip");
                 var name = Get<TextEdit>(form, "tb_ProjectName");
                 var product = Get<LookUpEdit>(form, "dd_ChooseProduct");
                 Assert.Equal(name.Bottom, tip.Top);
