@@ -364,11 +364,9 @@ namespace CreateLINKProApplication
 
         private void gridView1_DoubleClick(object sender, EventArgs e)
         {
-            // AbsoluteIndex 2 is colSLabelLocation, the third column in gridView1.Columns.
-            // Reordering that AddRange changes which column opens the dialog. The column is not
-            // editable, so this dialog is the only way to set it.
+            // The location column is not editable, so this dialog is the only way to set it.
             var iColumn = ((GridView)dg_TitleAp4List.MainView).FocusedColumn.AbsoluteIndex;
-            if (iColumn == 2)
+            if (iColumn == colSLabelLocation.AbsoluteIndex)
             {
                 var dialog = new OpenFileDialog { Filter = @"Media Files(*.mp3)|*.mp3", Title = @"Select a File" };
                 if (dialog.ShowDialog() == DialogResult.Cancel)
@@ -718,10 +716,9 @@ namespace CreateLINKProApplication
 
         private void dg_BookTitles_DoubleClick(object sender, EventArgs e)
         {
-            // Index 2 is colSLocation in gridView2.Columns, the only column that opens the file
-            // dialog.
+            // colSLocation is the only column that opens the file dialog.
             var iColumn = ((GridView)dg_BookTitles.MainView).FocusedColumn.AbsoluteIndex;
-            if (iColumn == 2)
+            if (iColumn == colSLocation.AbsoluteIndex)
             {
                 var dialog = new OpenFileDialog { Filter = @"Media Files(*.mp3)|*.mp3", Title = @"Select a File" };
                 if (dialog.ShowDialog() == DialogResult.Cancel)
@@ -761,9 +758,8 @@ namespace CreateLINKProApplication
                 lkp_ChooseStartArrow.Visible = true;
                 lbstartArrow.Visible = false;
                 selectedType = "Label";
-                // This value must be one of the IRcNumber values built in LoadStartArrows,
-                // otherwise the lookup shows nothing selected.
-                lkp_ChooseStartArrow.EditValue = 59288;
+                // The Summer Sounds arrow, one of the IRcNumber values built in LoadStartArrows.
+                lkp_ChooseStartArrow.EditValue = summerSoundsMAT.IStartNumber;
             }
             else
             {
