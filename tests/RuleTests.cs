@@ -12,7 +12,7 @@ using Xunit;
 
 namespace CreateLINKProApplication.Tests
 {
-    /// <summary>The rules the jobs rest on: numbering, paths, the CSV, the pen and its messages.</summary>
+    /// <summary>The rules the main window rests on: numbering, paths, the CSV, the pen and its messages.</summary>
     public class RuleTests
     {
         [Fact]

@@ -16,8 +16,8 @@ using Xunit;
 
 namespace CreateLINKProApplication.Tests
 {
-    /// <summary>One test a job, each going through the main window as the user works it.</summary>
-    public class JobTests
+    /// <summary>Each thing the user does, through the main window as the user works it.</summary>
+    public class MainWindowTests
     {
         static T Get<T>(object form, string name) { return Ui.Get<T>(form, name); }
 
