@@ -1376,10 +1376,10 @@ namespace CreateLINKProApplication
                 if (lkp_ChooseStartArrow != null)
                 {
 
-                    var st = lkp_ChooseStartArrow.EditValue;
+                    var vStartArrow = lkp_ChooseStartArrow.EditValue;
                     // The lookup value is the arrow's IRcNumber. With nothing selected it is null,
                     // which converts to 0, an arrow with no recording.
-                    var sFile = sSingleFile(Convert.ToInt32(st));
+                    var sFile = sSingleFile(Convert.ToInt32(vStartArrow));
                     if (File.Exists(sFile))
                     {
                         tb_fileBowser.Text = sFile;

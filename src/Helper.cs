@@ -282,10 +282,10 @@ namespace CreateLINKProApplication
 
         /// <summary>
         /// Builds i_NumofFiles entries, none if the count is zero or negative. The display name
-        /// counts from i_startnum while the recording number counts separately from recName. A null
-        /// s_startChar means no prefix.
+        /// counts from i_startnum while the recording number counts separately from i_RecNumber.
+        /// A null s_startChar means no prefix.
         /// </summary>
-        public List<TitleFile> LabelNumbers(Int32 i_startnum, Int32 i_NumofFiles, Int32 recName, String s_startChar, String s_FolderName)
+        public List<TitleFile> LabelNumbers(Int32 i_startnum, Int32 i_NumofFiles, Int32 i_RecNumber, String s_startChar, String s_FolderName)
         {
             List<TitleFile> ListofFiles = new List<TitleFile>();
             String sRecordName;
@@ -297,9 +297,9 @@ namespace CreateLINKProApplication
                 { sRecordName = s_startChar + i.ToString(); }
                 else { sRecordName = i.ToString(); }
 
-                String RecordUsed = "REC" + recName.ToString() + ".wav";
+                String RecordUsed = "REC" + i_RecNumber.ToString() + ".wav";
 
-                int i_InnerFolder = upperDivisible(recName, 16);
+                int i_InnerFolder = upperDivisible(i_RecNumber, 16);
                 int i_MiddleFolder = upperDivisible(i_InnerFolder, 256);
                 int i_OuterFolder = upperDivisible(i_MiddleFolder, 4096);
 
@@ -308,10 +308,10 @@ namespace CreateLINKProApplication
                     + @"\Rec" + i_InnerFolder
                     + @"\" + RecordUsed;
 
-                TitleFile tFileDefine = new TitleFile("", RecordUsed, sRecordName, sFileLocation, "", recName);
+                TitleFile tFileDefine = new TitleFile("", RecordUsed, sRecordName, sFileLocation, "", i_RecNumber);
                 ListofFiles.Add(tFileDefine);
 
-                recName  = recName + 1;
+                i_RecNumber  = i_RecNumber + 1;
             }
 
             return ListofFiles;
